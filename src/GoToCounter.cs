@@ -1,0 +1,41 @@
+using System;
+using UnityEngine;
+
+public class GoToCounter : BehaviourWithMovement
+{
+    private bool isArrive;
+    public GoToCounter(Entity owner) : base(owner)
+    {
+    }
+
+    protected override void ArriveIn()
+    {
+        base.ArriveIn();
+        m_owner.SetAnimatorController(AnimatorControllerType.Idle);
+        // ArriveIn runs every frame after arrival. This flag makes the door bubble and the guide
+        // step fire once. The bubble callback clears it after the customer has entered.
+        if (!isArrive)
+        {
+            //在门口冒泡
+            EventMgr.Notify(63, "Expensivebed1,1", (m_owner as Customer).MyHudTrs, new Action(() =>
+             {
+                 BaseSingleton<GlobalManager>.instance.EnterHotel(m_owner as Customer);
+                 BaseSingleton<UserDataManager>.instance.EnterHotelCD = 20;
+                 isArrive = false;
+             }));
+            if (!BaseSingleton<UserDataManager>.instance.IsOkGuideStep4 &&
+                BaseSingleton<UserDataManager>.instance.Level >= BaseSingleton<UserDataManager>.instance.Trigger_type3_levellimit && BaseSingleton<UserDataManager>.instance.IsOpenGuide)
+            {
+                EventMgr.Notify(38, 4);
+            }
+        }
+        isArrive = true;
+        
+
+    }
+
+    protected override void PlayMovingActionType()
+    {
+        base.PlayMovingActionType();
+    }
+}

@@ -1,0 +1,38 @@
+using Spine.Unity;
+using UnityEngine;
+
+public class PlayInHotel : BehaviourWithMovement
+{
+    public PlayInHotel(Entity owner) : base(owner)
+    {
+    }
+
+    /// <summary>
+    /// NoBehaviour stops the per-frame ArriveIn calls, so the door opens once.
+    /// </summary>
+    protected override void ArriveIn()
+    {
+        base.ArriveIn();
+        //播放机器动画
+        m_owner.SetAnimatorController(AnimatorControllerType.Idle);
+        ((Customer)m_owner).TargetSeat.MyMachine.OpenTheDoor();
+        m_owner.NoBehaviour();
+        // The flag is set before the reward, so the recipe chip is granted only on the first
+        // arrival ever. The popup is shown only when the guide is on.
+        if (!BaseSingleton<UserDataManager>.instance.IsOkGuideStep5)
+        {
+            BaseSingleton<UserDataManager>.instance.IsOkGuideStep5 = true;
+            //获取食谱碎片引导弹窗
+            BaseSingleton<ItemManager>.instance.AddCookBookChip("16",1,3);
+            if (BaseSingleton<UserDataManager>.instance.IsOpenGuide)
+            {
+                EventMgr.Notify(38, 5);
+            }
+        }
+    }
+
+    protected override void PlayMovingActionType()
+    {
+        base.PlayMovingActionType();
+    }
+}

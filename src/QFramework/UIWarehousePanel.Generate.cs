@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace QFramework
+{
+	public class UIWarehousePanelData : UIPanelData
+	{
+	}
+}
