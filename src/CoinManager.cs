@@ -20,6 +20,14 @@ public enum UseCoinSourceType
     pet,				// 宠物派对
     rebirth,			// 烹饪比赛
     decoOurNation,		// 装饰规划
+    room1,				// 解锁普座
+    room2,				// 解锁雅座
+    room3,				// 解锁标间
+    room4,				// 解锁雅间
+    shop,				// 商店
+    waiterNum,			// 雇佣小二
+    waiterSpeed,		// 出菜速度
+    wareHouse,			// 送货数量
 }
 
 public enum GetCoinSourceType
@@ -33,6 +41,7 @@ public enum GetCoinSourceType
     fromSeat,			// 出锅所得
     fromHotel,			// 酒馆自动结算
     operationalActivate,//运营激活码
+    videoReward,		// 视频奖励
 }
 
 public enum GetGemSourceType
@@ -44,6 +53,8 @@ public enum GetGemSourceType
     speedUpLevelRoom,
     exchange,
     operationalActivate,//运营激活码
+    hotel,				// 客房
+    videoReward,		// 视频奖励
 }
 
 public class CoinManager : BaseSingleton<CoinManager>

@@ -50,6 +50,7 @@ public class GameMap : MonoBehaviour
         }
 
         EventMgr.Register(EventId.FlushRooms, FlushRooms);
+        EventMgr.Register<int>(ConstValue.NOTIFY_MACHINEROOM_UNLOCK_MACHINE, roomId => machineRooms[roomId - 1].FlushRoom());
         // Only FlushRooms is unregistered in OnDestroy; UseSkill stays registered.
         EventMgr.Register<int, float>(EventId.UseSkill, OnUseSkill);
     }

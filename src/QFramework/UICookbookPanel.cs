@@ -111,7 +111,7 @@ namespace QFramework
 
         protected override void OnOpen(IUIData uiData)
         {
-            RenveVanHelper.Track("menu", 1, "", BaseSingleton<UserDataManager>.instance.CumulativeTime, "", "");
+            MagicTavernHelper.Track("menu", 1, "", BaseSingleton<UserDataManager>.instance.CumulativeTime, "", "");
             var content = Content;
             var tf = Clone.transform;
             int count = 0;
@@ -225,7 +225,7 @@ namespace QFramework
                 }
             }
 
-            RenveVanHelper.Track("menu", 3, "", BaseSingleton<UserDataManager>.instance.CumulativeTime, BaseSingleton<UserDataManager>.instance.MyCookbookKeys.Count, count);
+            MagicTavernHelper.Track("menu", 3, "", BaseSingleton<UserDataManager>.instance.CumulativeTime, BaseSingleton<UserDataManager>.instance.MyCookbookKeys.Count, count);
         }
     }
 }

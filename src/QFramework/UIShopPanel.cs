@@ -180,7 +180,7 @@ namespace QFramework
 					}
 					else
 					{
-						ItemManager.instance.AddCookBookChip(item.Id, 1);
+						ItemManager.instance.AddCookBookChip(item.Id, 1, 0);
 					}
 					// Only the row is hidden and the item removed from ShopGoods. Other rows keep
 					// their positions until the next Open rebuilds the list.
@@ -230,7 +230,7 @@ namespace QFramework
 		/// </summary>
 		void Update()
 		{
-			Text_FlushTime.text = Localization.Get("1027") + GameCommon.TransTimeSecondIntToString(UserDataManager.instance.ShopFlushCD,true);
+			Text_FlushTime.text = Localization.Get("1027") + GameCommon.TransTimeSecondIntToString((int)UserDataManager.instance.ShopFlushCD,true);
 		}
 	}
 }

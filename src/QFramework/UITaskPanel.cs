@@ -187,11 +187,11 @@ namespace QFramework
 					}
 					else if (config.reward == 1)
 					{
-						CoinManager.instance.AddCoin(config.value, true, GetCoinSourceType.fromTask);
+						CoinManager.instance.AddCoin(config.value, true, GetCoinSourceType.fromTasks);
 					}
 					else
 					{
-						CoinManager.instance.AddGem(int.Parse(config.value), GetGemSourceType.task);
+						CoinManager.instance.AddGem(int.Parse(config.value), GetGemSourceType.fromTasks);
 					}
 
 					if (config.exp > 0)

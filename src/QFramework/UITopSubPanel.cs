@@ -64,7 +64,7 @@ namespace QFramework
 			
 			// On notched devices the content is moved down by 150 and a background strip is shown
 			// behind the notch.
-			bool hasNotch = SoltaRex.IsIphoneXSeries() ||  SoltaRex.IsAndroidNotchSupport();
+			bool hasNotch = WJUtils.IsIphoneXSeries() ||  WJUtils.IsAndroidNotchSupport();
 			//刘海
 			transform.Find("Offset").LocalPositionY(hasNotch ? -150 : 0);
 			transform.Find("TopBg").gameObject.SetActiveOptimize(hasNotch);
@@ -77,6 +77,12 @@ namespace QFramework
 			// The display refreshes on each CoinChanged event. OnClose unregisters the same
 			// handler.
 			EventMgr.Register((int)EGameEvent.CoinChanged, OnCoinChanged);
+			// ShopFlushCD is 0 only before the first stocking (a new game), so the shop is stocked then.
+			BtnShop.onClick.AddListener(() =>
+			{
+				if (UserDataManager.instance.ShopFlushCD <= 0) ItemManager.instance.FlushShopGoods();
+				UIMgr.OpenPanel<UIShopPanel>();
+			});
 		}
 
 		protected override void OnOpen(IUIData uiData)

@@ -60,7 +60,7 @@ namespace QFramework
                 // The template is hidden so it never shows as an entry itself.
                 clone.gameObject.SetActive(false);
                 var mybag = UserDataManager.instance.MyBag;
-                if (mybag == null && mybag.Count <= 0)
+                if (mybag == null || mybag.Count <= 0)
                 {
                     return;
                 }

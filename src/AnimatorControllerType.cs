@@ -1,0 +1,11 @@
+public enum AnimatorControllerType
+{
+    Idle,
+    walk,
+    Run,
+    Angry,
+    Play,
+    Win,
+    WaiterGetFood,
+    WaiterRunWithFood,
+}

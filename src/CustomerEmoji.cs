@@ -1,0 +1,8 @@
+public enum CustomerEmoji
+{
+    none,
+    happy,
+    angry,
+    gift,
+    conversation,
+}

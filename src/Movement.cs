@@ -1,0 +1,38 @@
+using UnityEngine;
+
+/// <summary>
+/// Steps its owner toward Destination at the owner's speed, landing exactly on it, and turns the
+/// owner to face the way it walks.
+/// </summary>
+public class Movement
+{
+    private readonly Entity m_owner;
+    public Vector3 Destination;
+
+    public Movement(Entity owner)
+    {
+        m_owner = owner;
+    }
+
+    public void Move()
+    {
+        Transform trs = m_owner.transform;
+        FaceTo(trs, Destination.x - trs.position.x);
+        trs.position = Vector3.MoveTowards(trs.position, Destination, m_owner.Speed * Time.deltaTime);
+    }
+
+    /// <summary>
+    /// Facing right is y = 180, as Seat.IsFaceToRight is used in PlayInRoom.
+    /// </summary>
+    internal static void FaceTo(Transform trs, float dx)
+    {
+        if (dx > 0.0001f)
+        {
+            trs.localEulerAngles = new Vector3(0, 180, 0);
+        }
+        else if (dx < -0.0001f)
+        {
+            trs.localEulerAngles = new Vector3(0, 0, 0);
+        }
+    }
+}

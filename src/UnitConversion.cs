@@ -1,0 +1,42 @@
+/// <summary>
+/// Short display of coin amounts: below 1000 the whole number ("950"), above it three digits
+/// less per unit with one decimal: K, M, B, T, then aa, ab, … (12345 → "12.3K", 1e15 → "1aa").
+/// Fractions of a coin are not shown.
+/// </summary>
+public static class UnitConversion
+{
+    private static readonly string[] Units = { "", "K", "M", "B", "T" };
+
+    public static string ConvertString(string value)
+    {
+        return StringDisplay(value);
+    }
+
+    public static string ConvertString_integer(string value)
+    {
+        return StringDisplay(value);
+    }
+
+    public static string StringDisplay(string value)
+    {
+        string whole = new BigDecimal(value).GetValue().Split('.')[0];
+        string sign = whole.StartsWith("-") ? "-" : "";
+        whole = whole.TrimStart('-');
+        int group = (whole.Length - 1) / 3;
+        if (group == 0)
+            return sign + whole;
+        int head = whole.Length - group * 3;
+        string ret = whole.Substring(0, head);
+        if (whole[head] != '0')
+            ret += "." + whole[head];
+        return sign + ret + UnitName(group);
+    }
+
+    private static string UnitName(int group)
+    {
+        if (group < Units.Length)
+            return Units[group];
+        int i = group - Units.Length;
+        return ((char)('a' + i / 26 % 26)).ToString() + (char)('a' + i % 26);
+    }
+}

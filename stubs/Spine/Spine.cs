@@ -1,0 +1,79 @@
+// Stand-in for the Spine runtime (Spine, Spine.Unity): skeleton components record the animations set on them.
+using System.Collections.Generic;
+using UnityEngine;
+
+namespace Spine
+{
+    public class Animation
+    {
+        public Animation(string name)
+        {
+            Name = name;
+        }
+
+        public string Name { get; }
+    }
+
+    /// <summary>One animation playing on a track.</summary>
+    public class TrackEntry
+    {
+        internal TrackEntry(Animation animation, bool loop)
+        {
+            Animation = animation;
+            Loop = loop;
+        }
+
+        public Animation Animation { get; }
+        public bool Loop { get; set; }
+        public float TimeScale { get; set; } = 1f;
+    }
+
+    /// <summary>The current entry of each track; setting an animation replaces the track's entry.</summary>
+    public class AnimationState
+    {
+        private readonly Dictionary<int, TrackEntry> m_tracks = new Dictionary<int, TrackEntry>();
+
+        public TrackEntry SetAnimation(int trackIndex, string animationName, bool loop)
+        {
+            var entry = new TrackEntry(new Animation(animationName), loop);
+            m_tracks[trackIndex] = entry;
+            return entry;
+        }
+
+        public TrackEntry GetCurrent(int trackIndex)
+        {
+            TrackEntry entry;
+            return m_tracks.TryGetValue(trackIndex, out entry) ? entry : null;
+        }
+    }
+}
+
+namespace Spine.Unity
+{
+    /// <summary>World-space skeleton.</summary>
+    public class SkeletonAnimation : MonoBehaviour
+    {
+        public float timeScale = 1f;
+
+        // Not serialized: each instance (and each Instantiate clone) gets its own state.
+        [System.NonSerialized] private AnimationState m_state;
+
+        public AnimationState AnimationState
+        {
+            get { return m_state ?? (m_state = new AnimationState()); }
+        }
+    }
+
+    /// <summary>UI (canvas) skeleton.</summary>
+    public class SkeletonGraphic : MonoBehaviour
+    {
+        public float timeScale = 1f;
+
+        [System.NonSerialized] private AnimationState m_state;
+
+        public AnimationState AnimationState
+        {
+            get { return m_state ?? (m_state = new AnimationState()); }
+        }
+    }
+}

@@ -1,0 +1,104 @@
+// Stand-in for the Unity engine (UnityEngine): input, fed by the host before each frame.
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public enum TouchPhase
+    {
+        Began,
+        Moved,
+        Stationary,
+        Ended,
+        Canceled
+    }
+
+    public enum KeyCode
+    {
+        None = 0,
+        A = 97, B, C, D, E, F, G, H, I, J, K, L, M, N, O, P, Q, R, S, T, U, V, W, X, Y, Z
+    }
+
+    public struct Touch
+    {
+        public int fingerId { get; set; }
+        public Vector2 position { get; set; }
+        public Vector2 deltaPosition { get; set; }
+        public TouchPhase phase { get; set; }
+    }
+
+    public static class Input
+    {
+        private static Vector3 s_fedMouse;
+        private static readonly bool[] s_fedButtons = new bool[3];
+        private static Touch[] s_fedTouches = new Touch[0];
+        private static readonly HashSet<KeyCode> s_fedKeys = new HashSet<KeyCode>();
+
+        private static Vector3 s_mouse;
+        private static bool[] s_buttons = new bool[3];
+        private static bool[] s_prevButtons = new bool[3];
+        private static Touch[] s_touches = new Touch[0];
+        private static HashSet<KeyCode> s_keys = new HashSet<KeyCode>();
+        private static HashSet<KeyCode> s_prevKeys = new HashSet<KeyCode>();
+
+        // Stand-in only: what the next frames report.
+        public static void SetMousePosition(Vector3 position) { s_fedMouse = position; }
+        public static void SetMouseButton(int button, bool held) { s_fedButtons[button] = held; }
+        public static void SetTouches(params Touch[] touches) { s_fedTouches = (Touch[])touches.Clone(); }
+
+        public static void SetKey(KeyCode key, bool held)
+        {
+            if (held)
+            {
+                s_fedKeys.Add(key);
+            }
+            else
+            {
+                s_fedKeys.Remove(key);
+            }
+        }
+
+        public static Vector3 mousePosition => s_mouse;
+        public static bool GetMouseButton(int button) => s_buttons[button];
+        public static bool GetMouseButtonDown(int button) => s_buttons[button] && !s_prevButtons[button];
+        public static bool GetMouseButtonUp(int button) => !s_buttons[button] && s_prevButtons[button];
+        public static int touchCount => s_touches.Length;
+        public static Touch[] touches => (Touch[])s_touches.Clone();
+
+        public static Touch GetTouch(int index)
+        {
+            if (index < 0 || index >= s_touches.Length)
+            {
+                throw new ArgumentException("Index out of bounds.");
+            }
+            return s_touches[index];
+        }
+
+        public static bool GetKey(KeyCode key) => s_keys.Contains(key);
+        public static bool GetKeyDown(KeyCode key) => s_keys.Contains(key) && !s_prevKeys.Contains(key);
+        public static bool GetKeyUp(KeyCode key) => !s_keys.Contains(key) && s_prevKeys.Contains(key);
+
+        /// <summary>Latches the fed state for the frame; Down/Up compare with the previous frame.</summary>
+        internal static void BeginFrame()
+        {
+            s_mouse = s_fedMouse;
+            s_prevButtons = s_buttons;
+            s_buttons = (bool[])s_fedButtons.Clone();
+            s_touches = s_fedTouches;
+            s_prevKeys = s_keys;
+            s_keys = new HashSet<KeyCode>(s_fedKeys);
+        }
+
+        internal static void Reset()
+        {
+            s_fedMouse = s_mouse = Vector3.zero;
+            Array.Clear(s_fedButtons, 0, 3);
+            s_buttons = new bool[3];
+            s_prevButtons = new bool[3];
+            s_fedTouches = s_touches = new Touch[0];
+            s_fedKeys.Clear();
+            s_keys = new HashSet<KeyCode>();
+            s_prevKeys = new HashSet<KeyCode>();
+        }
+    }
+}

@@ -1,0 +1,250 @@
+// Stand-in for the Unity engine (UnityEngine): assets, attributes, physics queries and small components.
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public class UnityException : Exception
+    {
+        public UnityException(string message) : base(message) { }
+    }
+
+    [AttributeUsage(AttributeTargets.Field)]
+    public sealed class SerializeField : Attribute { }
+
+    public class Sprite : Object { }
+    public class AudioClip : Object
+    {
+        /// <summary>Clips hold no samples here.</summary>
+        public float length => 0f;
+    }
+
+    public enum NetworkReachability
+    {
+        NotReachable,
+        ReachableViaCarrierDataNetwork,
+        ReachableViaLocalAreaNetwork
+    }
+
+    public static class Application
+    {
+        /// <summary>There is always a network here.</summary>
+        public static NetworkReachability internetReachability => NetworkReachability.ReachableViaLocalAreaNetwork;
+    }
+
+    public class SpriteRenderer : Component
+    {
+        public Sprite sprite;
+        public Color color = Color.white;
+    }
+
+    public class TextMesh : Component
+    {
+        public string text = "";
+    }
+
+    /// <summary>Records the state and parameters it is given; nothing animates.</summary>
+    public class Animator : Behaviour
+    {
+        internal readonly Dictionary<string, object> m_parameters = new Dictionary<string, object>();
+        internal string m_state;
+
+        public void Play(string stateName) { m_state = stateName; }
+        public void SetTrigger(string name) { m_parameters[name] = true; }
+        public void SetBool(string name, bool value) { m_parameters[name] = value; }
+    }
+
+    public class Animation : Behaviour { }
+
+    public enum ParticleSystemStopAction
+    {
+        None,
+        Disable,
+        Destroy,
+        Callback
+    }
+
+    /// <summary>Plays for its duration from when its object becomes active; a non-looping system then
+    /// stops and applies its stop action (Callback sends OnParticleSystemStopped). Nothing is drawn.</summary>
+    public class ParticleSystem : Component
+    {
+        [SerializeField] private float m_duration = 5f;
+        [SerializeField] private bool m_loop = true;
+        [SerializeField] private ParticleSystemStopAction m_stopAction;
+        private float m_playTime;
+        private bool m_playing;
+
+        public struct MainModule
+        {
+            private readonly ParticleSystem m_owner;
+
+            internal MainModule(ParticleSystem owner) { m_owner = owner; }
+
+            public float duration
+            {
+                get => m_owner.m_duration;
+                set => m_owner.m_duration = value;
+            }
+
+            public bool loop
+            {
+                get => m_owner.m_loop;
+                set => m_owner.m_loop = value;
+            }
+
+            public ParticleSystemStopAction stopAction
+            {
+                get => m_owner.m_stopAction;
+                set => m_owner.m_stopAction = value;
+            }
+        }
+
+        public MainModule main => new MainModule(this);
+        public bool isPlaying => m_playing;
+
+        public void Play()
+        {
+            m_playing = true;
+            m_playTime = 0f;
+        }
+
+        public void Stop()
+        {
+            if (!m_playing)
+            {
+                return;
+            }
+            m_playing = false;
+            switch (m_stopAction)
+            {
+                case ParticleSystemStopAction.Disable:
+                    gameObject.SetActive(false);
+                    break;
+                case ParticleSystemStopAction.Destroy:
+                    Destroy(gameObject);
+                    break;
+                case ParticleSystemStopAction.Callback:
+                    foreach (Component c in gameObject.m_components.ToArray())
+                    {
+                        Lifecycle.Send(c, "OnParticleSystemStopped");
+                    }
+                    break;
+            }
+        }
+
+        private void OnEnable() => Play();
+
+        private void Update()
+        {
+            if (m_playing && !m_loop)
+            {
+                m_playTime += Time.deltaTime;
+                if (m_playTime >= m_duration)
+                {
+                    Stop();
+                }
+            }
+        }
+    }
+
+    public struct Ray
+    {
+        public Vector3 origin { get; set; }
+        public Vector3 direction { get; set; }
+
+        public Ray(Vector3 origin, Vector3 direction)
+        {
+            this.origin = origin;
+            this.direction = direction.normalized;
+        }
+    }
+
+    public struct RaycastHit
+    {
+        public Vector3 point { get; set; }
+        public Transform transform { get; set; }
+    }
+
+    /// <summary>There are no colliders here, so nothing is ever hit.</summary>
+    public static class Physics
+    {
+        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance = float.PositiveInfinity, int layerMask = -5)
+        {
+            hitInfo = default;
+            return false;
+        }
+    }
+
+    public struct Plane
+    {
+        public Vector3 normal { get; set; }
+        public float distance { get; set; }
+
+        public Plane(Vector3 inNormal, Vector3 inPoint)
+        {
+            normal = inNormal.normalized;
+            distance = -Vector3.Dot(normal, inPoint);
+        }
+
+        public Vector3 ClosestPointOnPlane(Vector3 point) => point - normal * (Vector3.Dot(normal, point) + distance);
+    }
+
+    /// <summary>Editor drawing: nothing is drawn.</summary>
+    public static class Gizmos
+    {
+        public static Color color { get; set; }
+        public static void DrawSphere(Vector3 center, float radius) { }
+        public static void DrawWireSphere(Vector3 center, float radius) { }
+    }
+}
+
+namespace UnityEngine.Serialization
+{
+    [AttributeUsage(AttributeTargets.Field, AllowMultiple = true)]
+    public sealed class FormerlySerializedAsAttribute : Attribute
+    {
+        public FormerlySerializedAsAttribute(string oldName) { }
+    }
+}
+
+namespace UnityEngine.SceneManagement
+{
+    public struct Scene
+    {
+        public string name { get; internal set; }
+    }
+
+    /// <summary>There are no scene files: loading records the name only.</summary>
+    public static class SceneManager
+    {
+        private static string s_active = "GameScene";
+
+        public static Scene GetActiveScene() => new Scene { name = s_active };
+        public static void LoadScene(string sceneName) { s_active = sceneName; }
+    }
+}
+
+namespace UnityEngine.EventSystems
+{
+    public class EventSystem : MonoBehaviour
+    {
+        /// <summary>The enabled EventSystem on an active object, or null.</summary>
+        public static EventSystem current
+        {
+            get
+            {
+                foreach (Component c in Lifecycle.s_components)
+                {
+                    if (c is EventSystem es && es.m_enabled && es.m_gameObject.IsLive)
+                    {
+                        return es;
+                    }
+                }
+                return null;
+            }
+        }
+
+        /// <summary>Nothing is drawn, so the pointer is never over drawn UI.</summary>
+        public bool IsPointerOverGameObject() => false;
+    }
+}

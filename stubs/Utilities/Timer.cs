@@ -1,0 +1,40 @@
+// Stand-in for the utility library's Timer: delayed and repeated callbacks on the frame clock.
+using System;
+
+public static class Timer
+{
+    /// <summary>
+    /// Calls cb every delay seconds, count times (a count below 1 repeats until destroyed).
+    /// Time is Time.deltaTime, which no time scale changes here, so ignoreTimeScale makes no
+    /// difference.
+    /// </summary>
+    public static void AddTimer(float delay, bool ignoreTimeScale, int count, string name, Action<object[]> cb)
+    {
+        float elapsed = 0f;
+        int left = count;
+        FrameRunner.Add(null, name, dt =>
+        {
+            elapsed += dt;
+            if (elapsed < delay)
+            {
+                return false;
+            }
+            elapsed -= delay;
+            left--;
+            cb(new object[0]);
+            return left == 0;
+        });
+    }
+
+    /// <summary>Calls cb once after delay seconds.</summary>
+    public static void DelayCallBack(float delay, Action<object[]> cb)
+    {
+        AddTimer(delay, false, 1, null, cb);
+    }
+
+    /// <summary>Cancels every timer of that name.</summary>
+    public static void DestroyTimer(string name)
+    {
+        FrameRunner.Remove(job => job.owner == null && job.name == name);
+    }
+}
