@@ -36,7 +36,16 @@ public static class Program
                     break;
                 case "tap":
                     var name = line.Trim().Substring(3).Trim();
-                    Console.WriteLine(Tap(name) ? "tapped " + name : "no active button or toggle named " + name);
+                    int space = name.LastIndexOf(' ');
+                    if (space < 0 || !int.TryParse(name.Substring(space + 1), out int nth))
+                    {
+                        nth = 1;
+                    }
+                    else
+                    {
+                        name = name.Substring(0, space);
+                    }
+                    Console.WriteLine(Tap(name, nth) ? "tapped " + name : "no active button or toggle named " + name);
                     PlayerLoop.Step(FrameTime);
                     break;
                 case "drag":
@@ -98,16 +107,16 @@ public static class Program
     }
 
     /// <summary>
-    /// Clicks the first active button or toggle of that name: the open panels, topmost first, then
-    /// the world.
+    /// Clicks the nth (from 1) active button or toggle of that name: the open panels, topmost
+    /// first, then the world.
     /// </summary>
-    private static bool Tap(string name)
+    private static bool Tap(string name, int nth)
     {
         foreach (var root in SearchOrder())
         {
             foreach (var button in root.GetComponentsInChildren<Button>(true))
             {
-                if (button.name == name && IsActive(button.transform))
+                if (button.name == name && IsActive(button.transform) && --nth == 0)
                 {
                     button.onClick.Invoke();
                     return true;
@@ -115,7 +124,7 @@ public static class Program
             }
             foreach (var toggle in root.GetComponentsInChildren<Toggle>(true))
             {
-                if (toggle.name == name && IsActive(toggle.transform))
+                if (toggle.name == name && IsActive(toggle.transform) && --nth == 0)
                 {
                     toggle.isOn = !toggle.isOn || toggle.group != null;
                     return true;

@@ -111,6 +111,15 @@ namespace QFramework
 			{
 				CloseSelf();
 			});
+
+			// The tabs under Mune: Toggle1 to Toggle4 are rooms 1 to 4, Toggle5 the facilities.
+			for (int i = 1; i <= 5; i++)
+			{
+				int type = i;
+				var tab = Mune.transform.Find("Toggle" + type).GetComponent<UnityEngine.UI.Toggle>();
+				tab.group = Mune;
+				tab.onValueChanged.AddListener(isOn => { if (isOn) OnToggleChanged(type); });
+			}
 			
 			BtnGrowUp.onClick.AddListener(() =>
 			{

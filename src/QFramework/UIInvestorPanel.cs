@@ -97,12 +97,13 @@ namespace QFramework
                     });
                     BtnOkFree.onClick.AddListener(() =>
                     {
+                        // Only the free claim sets this flag. The gem case has no free listener,
+                        // so a free gem popup pays nothing. Set before the coins arrive, or their
+                        // refresh shows the coin button again at once.
+                        UserDataManager.instance.IsGetFreeSkillReward = true;
                         CoinManager.instance.AddCoin(getCoinNum, true,
                             GetCoinSourceType.videoReward);
                         this.CloseSelf();
-                        // Only the free claim sets this flag. The gem case has no free listener,
-                        // so a free gem popup pays nothing.
-                        UserDataManager.instance.IsGetFreeSkillReward = true;
                         feitian();
                     });
 

@@ -92,6 +92,8 @@ namespace QFramework
 			BtnOkFree.onClick.AddListener((() =>
 			{
 				SucCallback();
+				// The free gong is guide step 1; once struck, the panel offers the ad version.
+				BaseSingleton<UserDataManager>.instance.IsOkGuideStep1 = true;
 				
 				// After the free use the buttons swap to the ad version, although the panel closes
 				// right after.
