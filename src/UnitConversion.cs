@@ -1,7 +1,8 @@
 /// <summary>
 /// Short display of coin amounts: below 1000 the whole number ("950"), above it three digits
 /// less per unit with one decimal: K, M, B, T, then aa, ab, … (12345 → "12.3K", 1e15 → "1aa").
-/// Fractions of a coin are not shown.
+/// Fractions of a coin are not shown. The _integer variant (the top bar's coin total) shows the
+/// whole number up to six digits ("3522"), so that small gains stay visible.
 /// </summary>
 public static class UnitConversion
 {
@@ -14,7 +15,8 @@ public static class UnitConversion
 
     public static string ConvertString_integer(string value)
     {
-        return StringDisplay(value);
+        string whole = new BigDecimal(value).GetValue().Split('.')[0];
+        return whole.TrimStart('-').Length <= 6 ? whole : StringDisplay(value);
     }
 
     public static string StringDisplay(string value)

@@ -86,9 +86,9 @@ namespace QFramework
 				}
 				else
 				{
-					// New rows are cloned from the hidden template and are not switched on in this
-					// branch.
+					// New rows are cloned from the hidden template, so they are switched on here.
 					GameObject item1 = UnityEngine.Object.Instantiate(clone).gameObject;
+					item1.SetActive(true);
 					child = item1.transform;
 					child.SetParent(content);
 					// Reparenting under a scaled canvas can change localScale, so it is reset to
