@@ -86,14 +86,13 @@ namespace QFramework
 				}
 				else
 				{
-					// New rows are cloned from the hidden template and are not switched on in this
-					// branch.
 					GameObject item1 = UnityEngine.Object.Instantiate(clone).gameObject;
 					child = item1.transform;
 					child.SetParent(content);
 					// Reparenting under a scaled canvas can change localScale, so it is reset to
 					// keep rows at their designed size.
 					child.localScale = Vector3.one;
+					child.gameObject.SetActive(true);
 				}
 				
 				++index;
