@@ -82,7 +82,9 @@ namespace QFramework
                     }
                     else
                     {
+                        // Cloned from the hidden template, so switched on here.
                         go = Instantiate(clone).transform;
+                        go.gameObject.SetActive(true);
                         go.SetParent(content);
                         go.localScale = Vector3.one;
                     }
