@@ -1,0 +1,85 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using QFramework;
+using UnityEngine;
+using Xunit;
+
+/// <summary>The game's jobs that rest on the panel manager, Timer, AnimSystem, the SDK and the pool.</summary>
+public class FrameworkTests
+{
+    [Fact]
+    public void TipShowsItsTextAndClosesWhenItsRiseEnds()
+    {
+        GameWorld.NewData();
+        UITipsPanel tip = UIMgr.OpenPanel<UITipsPanel>(new UITipsPanelData { contentString = "hello" });
+        Assert.Equal("hello", tip.Content.text);
+
+        GameWorld.Run(1.2f);
+        Assert.NotNull(UIMgr.GetPanel<UITipsPanel>());
+        Assert.InRange(tip.Tips.transform.localPosition.y, 20f, 39f);
+
+        GameWorld.Run(0.5f);
+        Assert.Null(UIMgr.GetPanel<UITipsPanel>());
+    }
+
+    [Fact]
+    public void LoadingClosesAfter45SecondsAndStartsTheFirstGuide()
+    {
+        GameWorld.Start();
+        GameWorld.Run(44f);
+        Assert.NotNull(UIMgr.GetPanel<UILoadingPanel>());
+        Assert.Null(UIMgr.GetPanel<UIGameGuidePanel>());
+
+        GameWorld.Run(1.5f);
+        Assert.Null(UIMgr.GetPanel<UILoadingPanel>());
+        Assert.Equal(1, UIMgr.GetPanel<UIGameGuidePanel>().mData.guideKey);
+    }
+
+    [Fact]
+    public void LoadingTapClosesItOnceAndStartsNoGuideWhileGuidingIsOff()
+    {
+        GameWorld.Start();
+        UserDataManager.instance.IsOpenGuide = false;
+        UIMgr.GetPanel<UILoadingPanel>().BtnClose.onClick.Invoke();
+        GameWorld.Run(0.5f);
+        Assert.Null(UIMgr.GetPanel<UILoadingPanel>());
+        Assert.Null(UIMgr.GetPanel<UIGameGuidePanel>());
+
+        // The tap cancelled the 45 s close: its late run would start the guide now that it is on.
+        UserDataManager.instance.IsOpenGuide = true;
+        GameWorld.Run(46f);
+        Assert.NotEqual(1, UIMgr.GetPanel<UIGameGuidePanel>()?.mData.guideKey ?? 0);
+    }
+
+    [Fact]
+    public void InvestorGemsArePaidAfterTheRewardVideo()
+    {
+        GameWorld.Start();
+        UserDataManager data = UserDataManager.instance;
+        int before = data.Gem;
+        UIInvestorPanel panel = UIMgr.OpenPanel<UIInvestorPanel>(new UIInvestorPanelData { type = SkillType.getGem });
+        int shown = int.Parse(panel.Text_CoinNum.text);
+        Assert.True(panel.BtnOkAD.gameObject.activeSelf);
+
+        panel.BtnOkAD.onClick.Invoke();
+        Assert.Equal(before + shown, data.Gem);
+        Assert.Null(UIMgr.GetPanel<UIInvestorPanel>());
+    }
+
+    [Fact]
+    public void ALeftCustomerIsReusedByALaterSpawn()
+    {
+        GameWorld.Start();
+        var line = (List<Customer>)typeof(Entrance).GetField("m_lineCustomers", BindingFlags.Instance | BindingFlags.NonPublic)
+            .GetValue(GameObject.Find("GameMap").GetComponent<GameMap>().m_entrance);
+        var seen = new HashSet<Customer>();
+        var left = new HashSet<Customer>();
+        Assert.True(GameWorld.RunUntil(() =>
+        {
+            seen.UnionWith(line);
+            left.UnionWith(seen.Where(c => !c.gameObject.activeSelf));
+            return line.Any(left.Contains);
+        }, 180));
+    }
+}
