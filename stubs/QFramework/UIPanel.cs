@@ -17,8 +17,9 @@ namespace QFramework
 
     /// <summary>
     /// A panel opened by UIMgr. Lifecycle: OnInit and RegisterUIEvent once per instance, then
-    /// OnOpen and OnShow on every open; CloseSelf runs OnClose, destroys the panel object, then
-    /// OnBeforeDestroy, which by default runs ClearUIComponents.
+    /// OnOpen and OnShow on every open; CloseSelf runs OnClose and destroys the panel object; its
+    /// destruction (at the end of the frame) runs OnBeforeDestroy, which by default runs
+    /// ClearUIComponents.
     /// </summary>
     public abstract class UIPanel : MonoBehaviour
     {
@@ -78,6 +79,10 @@ namespace QFramework
             OnClose();
             UIMgr.Forget(this);
             Destroy(gameObject);
+        }
+
+        private void OnDestroy()
+        {
             OnBeforeDestroy();
         }
     }

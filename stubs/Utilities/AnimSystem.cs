@@ -17,34 +17,21 @@ public enum RepeatType
 }
 
 /// <summary>
-/// Each animation waits its delay, then goes linearly from its start value to its end value over
-/// its time (Time.deltaTime; no time scale here, so ignoring it changes nothing), sets the end
-/// value and calls its callback with its parameters. An animation whose object was destroyed is
-/// dropped. Only RepeatType.Once exists, so the repeat count is not used.
+/// Each animation waits its delay, then goes linearly from its start value (`from`, or the current
+/// value when null) to its end value over its time (Time.deltaTime; no time scale here, so ignoring
+/// it changes nothing), sets the end value and calls its callback with its parameters. An
+/// animation whose object was destroyed is dropped. Only RepeatType.Once exists, so the repeat
+/// count is not used; the callers move in world space only (isLocal false, no toTransform).
 /// </summary>
 public static class AnimSystem
 {
-    /// <summary>Moves go to `to` (or to toTransform's position, when given) in world or local space.</summary>
     public static void Move(GameObject animObject, Vector3? from, Vector3 to, float delayTime, float time, bool isLocal,
         InterpType interp, bool isIgnoreTimeScale, RepeatType repeatType, int repeatCount,
         AnimCallBack callBack, object[] parameter, Transform toTransform)
     {
         Transform trs = animObject.transform;
-        Start(animObject, delayTime, time, callBack, parameter,
-            () => from ?? (isLocal ? trs.localPosition : trs.position),
-            start => t =>
-            {
-                Vector3 end = toTransform != null ? toTransform.position : to;
-                Vector3 value = Vector3.Lerp(start, end, t);
-                if (isLocal)
-                {
-                    trs.localPosition = value;
-                }
-                else
-                {
-                    trs.position = value;
-                }
-            });
+        Start(animObject, delayTime, time, callBack, parameter, () => from ?? trs.position,
+            start => t => trs.position = Vector3.Lerp(start, to, t));
     }
 
     /// <summary>Moves a UI object's local position.</summary>
@@ -53,8 +40,7 @@ public static class AnimSystem
         AnimCallBack callBack, object[] parameter = null)
     {
         Transform trs = animObject.transform;
-        Start(animObject, delayTime, time, callBack, parameter,
-            () => from ?? trs.localPosition,
+        Start(animObject, delayTime, time, callBack, parameter, () => from ?? trs.localPosition,
             start => t => trs.localPosition = Vector3.Lerp(start, to, t));
     }
 
@@ -63,48 +49,34 @@ public static class AnimSystem
         AnimCallBack callBack, object[] parameter)
     {
         Transform trs = animObject.transform;
-        Start(animObject, delayTime, time, callBack, parameter,
-            () => from ?? trs.localScale,
+        Start(animObject, delayTime, time, callBack, parameter, () => from ?? trs.localScale,
             start => t => trs.localScale = Vector3.Lerp(start, to, t));
     }
 
-    /// <summary>Fades the colour of the object's Graphic (and its children's, when isChild).</summary>
+    /// <summary>Fades the colour of the object's Graphics and its children's (its caller passes isChild).</summary>
     public static void UguiColor(GameObject animObject, Color? from, Color to, float time, float delayTime,
         InterpType interp, bool isChild, bool isIgnoreTimeScale, RepeatType repeatType, int repeatCount,
         AnimCallBack callBack, object[] parameter)
     {
-        Graphic[] graphics = isChild
-            ? animObject.GetComponentsInChildren<Graphic>(true)
-            : new[] { animObject.GetComponent<Graphic>() };
-        Start(animObject, delayTime, time, callBack, parameter,
-            () => Array.ConvertAll(graphics, g => from ?? (g != null ? g.color : to)),
-            starts => t =>
+        Graphic[] graphics = animObject.GetComponentsInChildren<Graphic>(true);
+        Start(animObject, delayTime, time, callBack, parameter, () => from.Value, start => t =>
+        {
+            foreach (Graphic graphic in graphics)
             {
-                for (int i = 0; i < graphics.Length; i++)
-                {
-                    if (graphics[i] != null)
-                    {
-                        graphics[i].color = Color.Lerp(starts[i], to, t);
-                    }
-                }
-            });
+                graphic.color = Color.Lerp(start, to, t);
+            }
+        });
     }
 
-    /// <summary>Stops every animation of the object, calling their callbacks when isCallBack.</summary>
+    /// <summary>Stops every animation of the object; no caller asks for their callbacks.</summary>
     public static void StopAnim(GameObject animObject, bool isCallBack = false)
     {
-        foreach (FrameRunner.Job job in FrameRunner.Remove(j => j.owner is GameObject && ReferenceEquals(j.owner, animObject)))
-        {
-            if (isCallBack)
-            {
-                job.tick(float.NaN);
-            }
-        }
+        FrameRunner.Remove(job => ReferenceEquals(job.owner, animObject));
     }
 
     /// <summary>
     /// Queues one animation: after the delay, begin() reads the start value once and apply(start)
-    /// gives the step that sets the value for t in 0..1. A NaN tick is a stop: only the callback runs.
+    /// gives the step that sets the value for t in 0..1.
     /// </summary>
     private static void Start<T>(GameObject animObject, float delayTime, float time, AnimCallBack callBack,
         object[] parameter, Func<T> begin, Func<T, Action<float>> apply)
@@ -113,11 +85,6 @@ public static class AnimSystem
         Action<float> step = null;
         FrameRunner.Add(animObject, null, dt =>
         {
-            if (float.IsNaN(dt))
-            {
-                Finish(callBack, parameter);
-                return true;
-            }
             if (animObject == null)
             {
                 return true;
@@ -133,19 +100,11 @@ public static class AnimSystem
             }
             bool done = elapsed >= time;
             step(done ? 1f : elapsed / time);
-            if (done)
+            if (done && callBack != null)
             {
-                Finish(callBack, parameter);
+                callBack(parameter ?? new object[0]);
             }
             return done;
         });
-    }
-
-    private static void Finish(AnimCallBack callBack, object[] parameter)
-    {
-        if (callBack != null)
-        {
-            callBack(parameter ?? new object[0]);
-        }
     }
 }

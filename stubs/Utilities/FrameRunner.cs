@@ -1,4 +1,4 @@
-// Stand-in for the utility library's hidden frame driver (ticks Timer and AnimSystem).
+// Stand-in for the utility library's hidden frame driver (ticks Timer, AnimSystem and the DOTween stand-in).
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -6,7 +6,7 @@ using UnityEngine;
 /// <summary>
 /// A hidden behaviour on the object "[FrameRunner]", made on first use and made again after it
 /// was destroyed (its pending timers and animations go with it). Each frame it runs the jobs that
-/// Timer and AnimSystem give it; a job returns true when it is done.
+/// Timer, AnimSystem and DOTween give it; a job returns true when it is done.
 /// </summary>
 internal sealed class FrameRunner : MonoBehaviour
 {
@@ -22,7 +22,7 @@ internal sealed class FrameRunner : MonoBehaviour
         public bool removed;
     }
 
-    internal static FrameRunner Instance
+    private static FrameRunner Instance
     {
         get
         {
@@ -34,31 +34,23 @@ internal sealed class FrameRunner : MonoBehaviour
         }
     }
 
-    internal static Job Add(object owner, string name, Func<float, bool> tick)
+    internal static void Add(object owner, string name, Func<float, bool> tick)
     {
-        Job job = new Job { owner = owner, name = name, tick = tick };
-        Instance.m_jobs.Add(job);
-        return job;
+        Instance.m_jobs.Add(new Job { owner = owner, name = name, tick = tick });
     }
 
-    /// <summary>Removes (and returns) the jobs that match; nothing when no runner lives.</summary>
-    internal static List<Job> Remove(Predicate<Job> match)
+    /// <summary>Removes the jobs that match (a job running now is not ticked again).</summary>
+    internal static void Remove(Predicate<Job> match)
     {
-        List<Job> removed = new List<Job>();
         if (s_instance == null)
         {
-            return removed;
+            return;
         }
         foreach (Job job in s_instance.m_jobs)
         {
-            if (!job.removed && match(job))
-            {
-                job.removed = true;
-                removed.Add(job);
-            }
+            job.removed |= match(job);
         }
         s_instance.m_jobs.RemoveAll(j => j.removed);
-        return removed;
     }
 
     private void Update()

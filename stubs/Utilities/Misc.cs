@@ -51,15 +51,10 @@ public class ObjectPool
         return created;
     }
 
-    /// <summary>Deactivates go and keeps it for GetObj of its path (an object not made here: its name).</summary>
+    /// <summary>Deactivates go (made by GetObj) and keeps it for GetObj of its path.</summary>
     public void RecycleObj(GameObject go)
     {
-        string path;
-        if (!m_paths.TryGetValue(go, out path))
-        {
-            path = go.name;
-            m_paths[go] = path;
-        }
+        string path = m_paths[go];
         go.SetActive(false);
         List<GameObject> free;
         if (!m_free.TryGetValue(path, out free))
