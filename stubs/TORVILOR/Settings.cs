@@ -3,7 +3,6 @@ namespace TORVILOR
 {
     public enum SystemLanguage
     {
-        English,
         Chinese,
     }
 

@@ -1,4 +1,5 @@
 // Stand-in for Unity's event types (UnityEngine.Events): UnityAction and UnityEvent with listeners.
+using System;
 using System.Collections.Generic;
 
 namespace UnityEngine.Events
@@ -7,19 +8,14 @@ namespace UnityEngine.Events
 
     public delegate void UnityAction<T0>(T0 arg0);
 
-    /// <summary>A list of parameterless listeners, called in the order they were added.</summary>
-    public class UnityEvent
+    /// <summary>A list of listeners, called in the order they were added.</summary>
+    public abstract class UnityEventBase<TAction> where TAction : Delegate
     {
-        private readonly List<UnityAction> m_calls = new List<UnityAction>();
+        private readonly List<TAction> m_calls = new List<TAction>();
 
-        public void AddListener(UnityAction call)
+        public void AddListener(TAction call)
         {
             m_calls.Add(call);
-        }
-
-        public void RemoveListener(UnityAction call)
-        {
-            m_calls.Remove(call);
         }
 
         public void RemoveAllListeners()
@@ -27,39 +23,26 @@ namespace UnityEngine.Events
             m_calls.Clear();
         }
 
+        /// <summary>As in Unity, listeners added or removed by a listener take effect from the next Invoke.</summary>
+        protected TAction[] Calls => m_calls.ToArray();
+    }
+
+    public class UnityEvent : UnityEventBase<UnityAction>
+    {
         public void Invoke()
         {
-            // As in Unity, listeners added or removed by a listener take effect from the next Invoke.
-            foreach (UnityAction call in m_calls.ToArray())
+            foreach (UnityAction call in Calls)
             {
                 call();
             }
         }
     }
 
-    /// <summary>A list of one-argument listeners, called in the order they were added.</summary>
-    public class UnityEvent<T0>
+    public class UnityEvent<T0> : UnityEventBase<UnityAction<T0>>
     {
-        private readonly List<UnityAction<T0>> m_calls = new List<UnityAction<T0>>();
-
-        public void AddListener(UnityAction<T0> call)
-        {
-            m_calls.Add(call);
-        }
-
-        public void RemoveListener(UnityAction<T0> call)
-        {
-            m_calls.Remove(call);
-        }
-
-        public void RemoveAllListeners()
-        {
-            m_calls.Clear();
-        }
-
         public void Invoke(T0 arg0)
         {
-            foreach (UnityAction<T0> call in m_calls.ToArray())
+            foreach (UnityAction<T0> call in Calls)
             {
                 call(arg0);
             }

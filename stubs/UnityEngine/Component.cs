@@ -80,25 +80,6 @@ namespace UnityEngine
             return c;
         }
 
-        public void StopCoroutine(Coroutine routine)
-        {
-            if (routine != null)
-            {
-                routine.m_done = true;
-            }
-        }
-
-        public void StopCoroutine(IEnumerator routine)
-        {
-            foreach (Coroutine c in Lifecycle.s_coroutines)
-            {
-                if (c.m_owner == this && c.m_stack.Count > 0 && c.m_stack.ToArray()[c.m_stack.Count - 1] == routine)
-                {
-                    c.m_done = true;
-                }
-            }
-        }
-
         public void StopAllCoroutines()
         {
             foreach (Coroutine c in Lifecycle.s_coroutines)
@@ -128,7 +109,6 @@ namespace UnityEngine
         internal readonly Stack<IEnumerator> m_stack = new Stack<IEnumerator>();
         internal bool m_done;
         internal float m_waitUntil;
-        internal Coroutine m_waitFor;
         internal int m_resumeFrame;
 
         internal Coroutine(MonoBehaviour owner, IEnumerator routine)

@@ -15,8 +15,7 @@ namespace UnityEngine
 
     public enum KeyCode
     {
-        None = 0,
-        A = 97, B, C, D, E, F, G, H, I, J, K, L, M, N, O, P, Q, R, S, T, U, V, W, X, Y, Z
+        A = 97,
     }
 
     public struct Touch
@@ -59,11 +58,8 @@ namespace UnityEngine
         }
 
         public static Vector3 mousePosition => s_mouse;
-        public static bool GetMouseButton(int button) => s_buttons[button];
-        public static bool GetMouseButtonDown(int button) => s_buttons[button] && !s_prevButtons[button];
         public static bool GetMouseButtonUp(int button) => !s_buttons[button] && s_prevButtons[button];
         public static int touchCount => s_touches.Length;
-        public static Touch[] touches => (Touch[])s_touches.Clone();
 
         public static Touch GetTouch(int index)
         {
@@ -74,9 +70,7 @@ namespace UnityEngine
             return s_touches[index];
         }
 
-        public static bool GetKey(KeyCode key) => s_keys.Contains(key);
         public static bool GetKeyDown(KeyCode key) => s_keys.Contains(key) && !s_prevKeys.Contains(key);
-        public static bool GetKeyUp(KeyCode key) => !s_keys.Contains(key) && s_prevKeys.Contains(key);
 
         /// <summary>Latches the fed state for the frame; Down/Up compare with the previous frame.</summary>
         internal static void BeginFrame()

@@ -1,6 +1,5 @@
 // Stand-in for the Unity engine (UnityEngine): assets, attributes, physics queries and small components.
 using System;
-using System.Collections.Generic;
 
 namespace UnityEngine
 {
@@ -43,16 +42,8 @@ namespace UnityEngine
         public string text = "";
     }
 
-    /// <summary>Records the state and parameters it is given; nothing animates.</summary>
-    public class Animator : Behaviour
-    {
-        internal readonly Dictionary<string, object> m_parameters = new Dictionary<string, object>();
-        internal string m_state;
-
-        public void Play(string stateName) { m_state = stateName; }
-        public void SetTrigger(string name) { m_parameters[name] = true; }
-        public void SetBool(string name, bool value) { m_parameters[name] = value; }
-    }
+    /// <summary>Nothing animates (the game only holds a reference to one).</summary>
+    public class Animator : Behaviour { }
 
     public class Animation : Behaviour { }
 
@@ -80,12 +71,6 @@ namespace UnityEngine
 
             internal MainModule(ParticleSystem owner) { m_owner = owner; }
 
-            public float duration
-            {
-                get => m_owner.m_duration;
-                set => m_owner.m_duration = value;
-            }
-
             public bool loop
             {
                 get => m_owner.m_loop;
@@ -100,7 +85,6 @@ namespace UnityEngine
         }
 
         public MainModule main => new MainModule(this);
-        public bool isPlaying => m_playing;
 
         public void Play()
         {

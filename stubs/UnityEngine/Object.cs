@@ -20,8 +20,6 @@ namespace UnityEngine
             set => m_name = value ?? "";
         }
 
-        public int GetInstanceID() => m_instanceId;
-
         public override string ToString() => name + " (" + GetType().FullName + ")";
         public override bool Equals(object other) => other is Object o ? this == o : other == null && IsNull(this);
         public override int GetHashCode() => m_instanceId;
@@ -105,8 +103,6 @@ namespace UnityEngine
         }
 
         public static void DestroyImmediate(Object obj) => Lifecycle.DestroyNow(obj);
-
-        public static void DontDestroyOnLoad(Object target) { }
     }
 
     /// <summary>Copies fields the way Unity serializes them: public or [SerializeField], not

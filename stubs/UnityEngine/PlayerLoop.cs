@@ -227,8 +227,7 @@ namespace UnityEngine
         {
             foreach (Coroutine c in s_coroutines.ToArray())
             {
-                if (c.m_done || Time.frameCount < c.m_resumeFrame || Time.time < c.m_waitUntil ||
-                    (c.m_waitFor != null && !c.m_waitFor.m_done))
+                if (c.m_done || Time.frameCount < c.m_resumeFrame || Time.time < c.m_waitUntil)
                 {
                     continue;
                 }
@@ -245,7 +244,6 @@ namespace UnityEngine
         /// <summary>Runs a coroutine up to its next yield.</summary>
         internal static void Advance(Coroutine c)
         {
-            c.m_waitFor = null;
             c.m_waitUntil = 0f;
             c.m_resumeFrame = Time.frameCount + 1;
             while (!c.m_done)
@@ -277,10 +275,6 @@ namespace UnityEngine
                 if (y is WaitForSeconds w)
                 {
                     c.m_waitUntil = Time.time + w.m_seconds;
-                }
-                else if (y is Coroutine other)
-                {
-                    c.m_waitFor = other;
                 }
                 return;
             }

@@ -184,8 +184,6 @@ namespace UnityEngine
             return m_children[index];
         }
 
-        public int GetSiblingIndex() => m_parent == null ? 0 : Lifecycle.IndexOfRef(m_parent.m_children, this);
-
         public void SetSiblingIndex(int index)
         {
             if (m_parent == null)
@@ -228,12 +226,6 @@ namespace UnityEngine
     public sealed class RectTransform : Transform
     {
         /// <summary>Anchors are taken as centred: the anchored position is the local position.</summary>
-        public Vector2 anchoredPosition
-        {
-            get => localPosition;
-            set => localPosition = new Vector3(value.x, value.y, localPosition.z);
-        }
-
         public Vector3 anchoredPosition3D
         {
             get => localPosition;
