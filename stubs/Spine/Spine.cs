@@ -24,7 +24,7 @@ namespace Spine
         }
 
         public Animation Animation { get; }
-        public bool Loop { get; set; }
+        public bool Loop { get; }
         public float TimeScale { get; set; } = 1f;
     }
 
@@ -50,11 +50,9 @@ namespace Spine
 
 namespace Spine.Unity
 {
-    /// <summary>World-space skeleton.</summary>
-    public class SkeletonAnimation : MonoBehaviour
+    /// <summary>What both skeleton components hold: their own animation state.</summary>
+    public abstract class SkeletonComponent : MonoBehaviour
     {
-        public float timeScale = 1f;
-
         // Not serialized: each instance (and each Instantiate clone) gets its own state.
         [System.NonSerialized] private AnimationState m_state;
 
@@ -64,16 +62,13 @@ namespace Spine.Unity
         }
     }
 
-    /// <summary>UI (canvas) skeleton.</summary>
-    public class SkeletonGraphic : MonoBehaviour
+    /// <summary>World-space skeleton.</summary>
+    public class SkeletonAnimation : SkeletonComponent
     {
-        public float timeScale = 1f;
+    }
 
-        [System.NonSerialized] private AnimationState m_state;
-
-        public AnimationState AnimationState
-        {
-            get { return m_state ?? (m_state = new AnimationState()); }
-        }
+    /// <summary>UI (canvas) skeleton.</summary>
+    public class SkeletonGraphic : SkeletonComponent
+    {
     }
 }

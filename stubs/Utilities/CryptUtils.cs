@@ -33,20 +33,14 @@ public static class CryptUtils
 
     /// <summary>
     /// The key is the UTF-8 bytes of the key string, cut or zero-padded to 24 bytes; the IV likewise
-    /// to 8 bytes. Should those 24 bytes be a weak TripleDES key, the first 24 bytes of the string's
-    /// SHA-256 are used instead (the same every run).
+    /// to 8 bytes.
     /// </summary>
     private static TripleDES Create(string key, string iv)
     {
-        byte[] keyBytes = Fit(Encoding.UTF8.GetBytes(key), 24);
-        if (TripleDES.IsWeakKey(keyBytes))
-        {
-            keyBytes = Fit(SHA256.HashData(Encoding.UTF8.GetBytes(key)), 24);
-        }
         TripleDES des = TripleDES.Create();
         des.Mode = CipherMode.CBC;
         des.Padding = PaddingMode.PKCS7;
-        des.Key = keyBytes;
+        des.Key = Fit(Encoding.UTF8.GetBytes(key), 24);
         des.IV = Fit(Encoding.UTF8.GetBytes(iv), 8);
         return des;
     }

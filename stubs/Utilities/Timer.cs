@@ -4,14 +4,12 @@ using System;
 public static class Timer
 {
     /// <summary>
-    /// Calls cb every delay seconds, count times (a count below 1 repeats until destroyed).
-    /// Time is Time.deltaTime, which no time scale changes here, so ignoreTimeScale makes no
-    /// difference.
+    /// Calls cb once delay seconds from now (every caller asks for a count of 1). Time is
+    /// Time.deltaTime, which no time scale changes here, so ignoreTimeScale makes no difference.
     /// </summary>
     public static void AddTimer(float delay, bool ignoreTimeScale, int count, string name, Action<object[]> cb)
     {
         float elapsed = 0f;
-        int left = count;
         FrameRunner.Add(null, name, dt =>
         {
             elapsed += dt;
@@ -19,10 +17,8 @@ public static class Timer
             {
                 return false;
             }
-            elapsed -= delay;
-            left--;
             cb(new object[0]);
-            return left == 0;
+            return true;
         });
     }
 
