@@ -1,11 +1,10 @@
 // Stand-in for the Unity engine (UnityEngine): Transform and RectTransform with a parent/child tree.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public class Transform : Component, IEnumerable
+    public class Transform : Component
     {
         internal Transform m_parent;
         internal readonly List<Transform> m_children = new List<Transform>();
@@ -61,12 +60,6 @@ namespace UnityEngine
             set => localRotation = m_parent == null ? value : Quaternion.Inverse(m_parent.rotation) * value;
         }
 
-        public Vector3 eulerAngles
-        {
-            get => rotation.eulerAngles;
-            set => rotation = Quaternion.Euler(value);
-        }
-
         public Vector3 lossyScale => m_parent == null ? m_localScale : Vector3.Scale(m_parent.lossyScale, m_localScale);
         public Vector3 forward => rotation * Vector3.forward;
 
@@ -99,13 +92,7 @@ namespace UnityEngine
             }
         }
 
-        public Transform parent
-        {
-            get => m_parent;
-            set => SetParent(value, true);
-        }
-
-        public Transform root => m_parent == null ? this : m_parent.root;
+        public Transform parent => m_parent;
         public int childCount => m_children.Count;
 
         public void SetParent(Transform p) => SetParent(p, true);
@@ -194,8 +181,6 @@ namespace UnityEngine
             Lifecycle.RemoveRef(list, this);
             list.Insert(Mathf.Clamp(index, 0, list.Count), this);
         }
-
-        public IEnumerator GetEnumerator() => m_children.ToArray().GetEnumerator();
 
         internal void CopyLocal(Transform src)
         {
