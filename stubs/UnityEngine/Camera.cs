@@ -13,14 +13,14 @@ namespace UnityEngine
         public float orthographicSize = 5f;
         public float nearClipPlane = 0.3f;
 
-        /// <summary>The first enabled camera on an active object tagged "MainCamera".</summary>
+        /// <summary>The first camera on an active object tagged "MainCamera".</summary>
         public static Camera main
         {
             get
             {
                 foreach (Component c in Lifecycle.s_components)
                 {
-                    if (c is Camera cam && cam.m_enabled && cam.m_gameObject.IsLive && cam.m_gameObject.tag == "MainCamera")
+                    if (c is Camera cam && cam.m_gameObject.IsLive && cam.m_gameObject.tag == "MainCamera")
                     {
                         return cam;
                     }

@@ -21,47 +21,15 @@ namespace UnityEngine
             set => m_gameObject.name = value;
         }
 
-        public string tag
-        {
-            get => m_gameObject.tag;
-            set => m_gameObject.tag = value;
-        }
-
-        public bool CompareTag(string t) => m_gameObject.tag == t;
         public T GetComponent<T>() => m_gameObject.GetComponent<T>();
         public Component GetComponent(Type type) => m_gameObject.GetComponent(type);
-        public T[] GetComponents<T>() => m_gameObject.GetComponents<T>();
         public T GetComponentInChildren<T>(bool includeInactive = false) => m_gameObject.GetComponentInChildren<T>(includeInactive);
         public T[] GetComponentsInChildren<T>(bool includeInactive = false) => m_gameObject.GetComponentsInChildren<T>(includeInactive);
     }
 
+    /// <summary>No caller turns a behaviour off, so every behaviour counts as enabled.</summary>
     public class Behaviour : Component
     {
-        internal bool m_enabled = true;
-
-        public bool enabled
-        {
-            get => m_enabled;
-            set
-            {
-                if (m_enabled == value)
-                {
-                    return;
-                }
-                m_enabled = value;
-                if (m_gameObject != null && m_gameObject.IsLive)
-                {
-                    if (value)
-                    {
-                        Lifecycle.Wake(this);
-                    }
-                    else
-                    {
-                        Lifecycle.Disable(this);
-                    }
-                }
-            }
-        }
     }
 
     public class MonoBehaviour : Behaviour

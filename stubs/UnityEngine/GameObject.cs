@@ -15,7 +15,6 @@ namespace UnityEngine
         /// <summary>A registered prefab: outside the scene, so it never runs.</summary>
         internal bool m_isAsset;
 
-        public int layer;
         public string tag = "Untagged";
 
         public GameObject() : this("New Game Object") { }
@@ -45,8 +44,6 @@ namespace UnityEngine
         public bool activeSelf => m_activeSelf;
         public bool activeInHierarchy => m_activeSelf && (m_transform.m_parent == null || m_transform.m_parent.gameObject.activeInHierarchy);
         internal bool IsLive => !m_destroyed && m_activeSelf && !m_isAsset && (m_transform.m_parent == null || m_transform.m_parent.gameObject.IsLive);
-
-        public bool CompareTag(string t) => tag == t;
 
         public void SetActive(bool value)
         {
@@ -138,19 +135,6 @@ namespace UnityEngine
             return m_placeholder && !type.IsInterface && !type.IsAbstract ? AddComponent(type) : null;
         }
 
-        public T[] GetComponents<T>()
-        {
-            var list = new List<T>();
-            foreach (Component c in m_components)
-            {
-                if (c is T t)
-                {
-                    list.Add(t);
-                }
-            }
-            return list.ToArray();
-        }
-
         public T GetComponentInChildren<T>(bool includeInactive = false)
         {
             var list = new List<T>();
@@ -202,7 +186,6 @@ namespace UnityEngine
             var go = new GameObject(src.name, src.m_transform is RectTransform ? new[] { typeof(RectTransform) } : null);
             go.m_activeSelf = src.m_activeSelf;
             go.m_placeholder = src.m_placeholder;
-            go.layer = src.layer;
             go.tag = src.tag;
             map[src] = go;
             go.m_transform.CopyLocal(src.m_transform);

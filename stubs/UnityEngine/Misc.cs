@@ -212,14 +212,14 @@ namespace UnityEngine.EventSystems
 {
     public class EventSystem : MonoBehaviour
     {
-        /// <summary>The enabled EventSystem on an active object, or null.</summary>
+        /// <summary>The EventSystem on an active object, or null.</summary>
         public static EventSystem current
         {
             get
             {
                 foreach (Component c in Lifecycle.s_components)
                 {
-                    if (c is EventSystem es && es.m_enabled && es.m_gameObject.IsLive)
+                    if (c is EventSystem es && es.m_gameObject.IsLive)
                     {
                         return es;
                     }

@@ -35,14 +35,11 @@ namespace UnityEngine
         public static bool operator !=(Object a, Object b) => !(a == b);
         public static implicit operator bool(Object o) => !IsNull(o);
 
-        public static Object Instantiate(Object original) => Clone(original, null, true);
-        public static Object Instantiate(Object original, Transform parent) => Clone(original, parent, false);
-        public static Object Instantiate(Object original, Transform parent, bool instantiateInWorldSpace) =>
-            Clone(original, parent, instantiateInWorldSpace);
-        public static T Instantiate<T>(T original) where T : Object => (T)Clone(original, null, true);
-        public static T Instantiate<T>(T original, Transform parent) where T : Object => (T)Clone(original, parent, false);
+        public static Object Instantiate(Object original, Transform parent) => Clone(original, parent);
+        public static T Instantiate<T>(T original) where T : Object => (T)Clone(original, null);
 
-        private static Object Clone(Object original, Transform parent, bool worldSpace)
+        /// <summary>Without a parent the clone takes the original's world place, under one its local place.</summary>
+        private static Object Clone(Object original, Transform parent)
         {
             if (original == null)
             {
@@ -60,10 +57,6 @@ namespace UnityEngine
             GameObject root = GameObject.CloneTree(src, map);
             foreach (KeyValuePair<Object, Object> pair in map)
             {
-                if (pair.Key is Behaviour b)
-                {
-                    ((Behaviour)pair.Value).m_enabled = b.m_enabled;
-                }
                 if (pair.Key is Component && !(pair.Key is Transform))
                 {
                     Serializer.CopyFields(pair.Key, pair.Value, map, 0);
@@ -72,17 +65,14 @@ namespace UnityEngine
             root.name = src.name + "(Clone)";
             Transform rt = root.transform, st = src.transform;
             rt.localScale = st.localScale;
-            if (parent != null)
-            {
-                rt.SetParent(parent, false);
-            }
-            if (parent == null || worldSpace)
+            if (parent == null)
             {
                 rt.position = st.position;
                 rt.rotation = st.rotation;
             }
             else
             {
+                rt.SetParent(parent, false);
                 rt.localPosition = st.localPosition;
                 rt.localRotation = st.localRotation;
             }

@@ -102,8 +102,6 @@ namespace UnityEngine
             }
         }
 
-        private static bool IsEnabled(Component c) => !(c is Behaviour b) || b.m_enabled;
-
         /// <summary>Awake (once) and OnEnable for a component on a live object.</summary>
         internal static void Wake(Component c)
         {
@@ -112,7 +110,7 @@ namespace UnityEngine
                 c.m_awoken = true;
                 Send(c, "Awake");
             }
-            if (!c.m_destroyed && !c.m_enableCalled && IsEnabled(c) && c.m_gameObject.IsLive)
+            if (!c.m_destroyed && !c.m_enableCalled && c.m_gameObject.IsLive)
             {
                 c.m_enableCalled = true;
                 Send(c, "OnEnable");
@@ -178,7 +176,7 @@ namespace UnityEngine
             }
         }
 
-        private static bool Runs(Component c) => !c.m_destroyed && IsEnabled(c) && c.m_gameObject.IsLive;
+        private static bool Runs(Component c) => !c.m_destroyed && c.m_gameObject.IsLive;
 
         internal static void RunStarts()
         {
