@@ -3,12 +3,8 @@ using UnityEngine.UI;
 
 namespace TMPro
 {
-    public abstract class TMP_Text : MaskableGraphic
+    public class TextMeshPro : Graphic
     {
         public string text = "";
-    }
-
-    public class TextMeshPro : TMP_Text
-    {
     }
 }
