@@ -55,12 +55,22 @@ internal sealed class FrameRunner : MonoBehaviour
 
     private void Update()
     {
-        // Jobs added by a callback this frame start ticking next frame.
+        // Jobs added by a callback this frame start ticking next frame. A job whose tick throws
+        // counts as done (a fired timer is used up), so it cannot stall the jobs after it.
         foreach (Job job in m_jobs.ToArray())
         {
-            if (!job.removed && job.tick(Time.deltaTime))
+            if (job.removed)
             {
-                job.removed = true;
+                continue;
+            }
+            bool done = true;
+            try
+            {
+                done = job.tick(Time.deltaTime);
+            }
+            finally
+            {
+                job.removed |= done;
             }
         }
         m_jobs.RemoveAll(j => j.removed);
