@@ -102,8 +102,6 @@ namespace UnityEngine
             }
         }
 
-        private static bool IsEnabled(Component c) => !(c is Behaviour b) || b.m_enabled;
-
         /// <summary>Awake (once) and OnEnable for a component on a live object.</summary>
         internal static void Wake(Component c)
         {
@@ -112,7 +110,7 @@ namespace UnityEngine
                 c.m_awoken = true;
                 Send(c, "Awake");
             }
-            if (!c.m_destroyed && !c.m_enableCalled && IsEnabled(c) && c.m_gameObject.IsLive)
+            if (!c.m_destroyed && !c.m_enableCalled && c.m_gameObject.IsLive)
             {
                 c.m_enableCalled = true;
                 Send(c, "OnEnable");
@@ -178,7 +176,7 @@ namespace UnityEngine
             }
         }
 
-        private static bool Runs(Component c) => !c.m_destroyed && IsEnabled(c) && c.m_gameObject.IsLive;
+        private static bool Runs(Component c) => !c.m_destroyed && c.m_gameObject.IsLive;
 
         internal static void RunStarts()
         {
@@ -227,8 +225,7 @@ namespace UnityEngine
         {
             foreach (Coroutine c in s_coroutines.ToArray())
             {
-                if (c.m_done || Time.frameCount < c.m_resumeFrame || Time.time < c.m_waitUntil ||
-                    (c.m_waitFor != null && !c.m_waitFor.m_done))
+                if (c.m_done || Time.frameCount < c.m_resumeFrame || Time.time < c.m_waitUntil)
                 {
                     continue;
                 }
@@ -245,7 +242,6 @@ namespace UnityEngine
         /// <summary>Runs a coroutine up to its next yield.</summary>
         internal static void Advance(Coroutine c)
         {
-            c.m_waitFor = null;
             c.m_waitUntil = 0f;
             c.m_resumeFrame = Time.frameCount + 1;
             while (!c.m_done)
@@ -277,10 +273,6 @@ namespace UnityEngine
                 if (y is WaitForSeconds w)
                 {
                     c.m_waitUntil = Time.time + w.m_seconds;
-                }
-                else if (y is Coroutine other)
-                {
-                    c.m_waitFor = other;
                 }
                 return;
             }
