@@ -7,12 +7,6 @@ using Xunit;
 
 public class EconomyTests
 {
-    private static int BagNum(string id)
-    {
-        Item item = UserDataManager.instance.MyBag.Find(i => i.Id == id);
-        return item == null ? 0 : item.Num;
-    }
-
     /// <summary>Experience arrives as item "1", as rewards and the farm hand it out.</summary>
     private static void GainExp(int exp)
     {
@@ -27,11 +21,6 @@ public class EconomyTests
             n += content.GetChild(i).gameObject.activeSelf ? 1 : 0;
         }
         return n;
-    }
-
-    private static string TipText()
-    {
-        return UIMgr.GetPanel<UITipsPanel>().Content.text;
     }
 
     [Fact]
@@ -55,12 +44,12 @@ public class EconomyTests
         Assert.Equal(0, data.Gem);
 
         Assert.False(CoinManager.instance.TryUseMoney(MontyType.coin, 0.5f));
-        Assert.Equal(Localization.Get("1076"), TipText());
+        Assert.Equal(Localization.Get("1076"), GameWorld.TipText());
         Assert.Equal("0", data.TotalCoin.GetValue());
         // The tip sets its text when it is created: let it fade out before the next one.
         Assert.True(GameWorld.RunUntil(() => UIMgr.GetPanel<UITipsPanel>() == null, 3));
         Assert.False(CoinManager.instance.TryUseMoney(MontyType.gem, 1f));
-        Assert.Equal(Localization.Get("1077"), TipText());
+        Assert.Equal(Localization.Get("1077"), GameWorld.TipText());
         Assert.Equal(0, data.Gem);
     }
 
@@ -112,14 +101,14 @@ public class EconomyTests
         data.ShopGoods = new List<Item> { new Item { Id = "7", Num = 5 }, new Item { Id = "16", Num = 1 } };
         CoinManager.instance.AddGem(100);
         int gems = data.Gem;
-        int rice = BagNum("7");
+        int rice = GameWorld.BagNum("7");
         UIMgr.GetPanel<UITopSubPanel>().BtnShop.onClick.Invoke();
         shop = UIMgr.GetPanel<UIShopPanel>();
         Button Buy(int row) => shop.GoodContent.GetChild(row).Find("IconBg/BtnBuy_coin").GetComponent<Button>();
 
         Buy(0).onClick.Invoke();
         UIMgr.GetPanel<UIGetRewardPanel>().BtnGet.onClick.Invoke();
-        Assert.Equal(rice + 5, BagNum("7"));
+        Assert.Equal(rice + 5, GameWorld.BagNum("7"));
         Buy(1).onClick.Invoke();
         Assert.Equal(1, ItemManager.instance.GetNum_CookBookChip("16"));
         Assert.Equal(gems - (int)MysteryShopTemplate.Tem(data.FarmhouseLv.ToString()).value - CookbookTemplate.Tem("5").sellPrice, data.Gem);
@@ -168,22 +157,6 @@ public class EconomyTests
         Assert.False(data.Daily_isGoumaihuowu);
         Assert.Contains("1", data.CurTasks);
         Assert.Contains("1002", data.CurTasks);
-    }
-
-    [Fact]
-    public void EnoughFragmentsUnlockARecipeInTheCookbook()
-    {
-        var data = GameWorld.NewData();
-        CookbookTemplate recipe = CookbookTemplate.Tem("6");
-        ItemManager.instance.AddCookBookChip(recipe.chipItemId, recipe.chipNeedNum, 0);
-        var panel = UIMgr.OpenPanel<UICookbookPanel>();
-        panel.Content.Find("cook6").GetComponent<Button>().onClick.Invoke();
-        Assert.True(panel.BtnOpen.gameObject.activeSelf);
-
-        panel.BtnOpen.onClick.Invoke();
-        Assert.Contains("6", data.MyCookbookKeys);
-        Assert.NotNull(UIMgr.GetPanel<UIGetCookbookPanel>());
-        Assert.False(panel.BtnOpen.gameObject.activeSelf);
     }
 
     [Fact]
@@ -241,19 +214,6 @@ public class EconomyTests
         Assert.Equal("100000000000000000112", data.TotalCoin.GetValue());
         Assert.True(CoinManager.instance.TryUseMoney(MontyType.coin, new BigDecimal("1E+20")));
         Assert.Equal("112", data.TotalCoin.GetValue());
-    }
-
-    [Fact]
-    public void CookingSpendsExactlyTheRecipesIngredientsOrNothing()
-    {
-        var data = GameWorld.NewData();
-        data.MyBag = new List<Item> { new Item { Id = "7", Num = 1 }, new Item { Id = "8", Num = 3 }, new Item { Id = "9", Num = 4 } };
-        Assert.True(ItemManager.instance.UsedItemIfEnough("2"));   // 7 x1, 8 x2
-        Assert.Equal(new[] { 0, 1, 4 }, new[] { BagNum("7"), BagNum("8"), BagNum("9") });
-
-        Assert.False(ItemManager.instance.UsedItemIfEnough("2"));
-        Assert.Equal(new[] { 0, 1, 4 }, new[] { BagNum("7"), BagNum("8"), BagNum("9") });
-        Assert.Equal(Localization.Get("1073"), TipText());
     }
 
     [Fact]

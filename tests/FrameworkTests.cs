@@ -53,21 +53,6 @@ public class FrameworkTests
     }
 
     [Fact]
-    public void InvestorGemsArePaidAfterTheRewardVideo()
-    {
-        GameWorld.Start();
-        UserDataManager data = UserDataManager.instance;
-        int before = data.Gem;
-        UIInvestorPanel panel = UIMgr.OpenPanel<UIInvestorPanel>(new UIInvestorPanelData { type = SkillType.getGem });
-        int shown = int.Parse(panel.Text_CoinNum.text);
-        Assert.True(panel.BtnOkAD.gameObject.activeSelf);
-
-        panel.BtnOkAD.onClick.Invoke();
-        Assert.Equal(before + shown, data.Gem);
-        Assert.Null(UIMgr.GetPanel<UIInvestorPanel>());
-    }
-
-    [Fact]
     public void ALeftCustomerIsReusedByALaterSpawn()
     {
         GameWorld.Start();

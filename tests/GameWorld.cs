@@ -78,6 +78,19 @@ public static class GameWorld
         return done();
     }
 
+    public static int BagNum(string id)
+    {
+        Item item = UserDataManager.instance.MyBag.Find(i => i.Id == id);
+        return item == null ? 0 : item.Num;
+    }
+
+    /// <summary>The open tip's text, or null when no tip shows.</summary>
+    public static string TipText()
+    {
+        var tips = QFramework.UIMgr.GetPanel<QFramework.UITipsPanel>();
+        return tips == null ? null : tips.Content.text;
+    }
+
     private static void Clear(Type type, string field)
     {
         ((System.Collections.IDictionary)type.GetField(field, BindingFlags.Static | BindingFlags.NonPublic).GetValue(null)).Clear();

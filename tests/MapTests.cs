@@ -19,21 +19,9 @@ public class MapTests
         return (List<Customer>)typeof(Entrance).GetField("m_lineCustomers", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Map.m_entrance);
     }
 
-    private static int BagNum(string id)
-    {
-        var item = UserDataManager.instance.MyBag.Find(i => i.Id == id);
-        return item == null ? 0 : item.Num;
-    }
-
     private static T[] Huds<T>() where T : Component
     {
         return UIMgr.GetPanel<UIHudPanel>().GetComponentsInChildren<T>(true).Where(h => h.gameObject.activeInHierarchy).ToArray();
-    }
-
-    private static string TipText()
-    {
-        var tips = UIMgr.GetPanel<UITipsPanel>();
-        return tips == null ? null : tips.Content.text;
     }
 
     /// <summary>Opens hotel room 3 as levelling does: the room opens, then its first seat is unlocked.</summary>
@@ -71,7 +59,7 @@ public class MapTests
         var customer = seat.CurCustomer;
         var recipe = CookbookTemplate.Tem(customer.MyCookbookKey);
         var itemIds = GameCommon.StringToList_comma(recipe.itemID);
-        var before = itemIds.Select(BagNum).ToArray();
+        var before = itemIds.Select(GameWorld.BagNum).ToArray();
         var coins = data.TotalCoin;
         var exp = data.TotalExp;
 
@@ -80,7 +68,7 @@ public class MapTests
         Assert.Equal(1, waiters.CurWaiterNum);
         for (int i = 0; i < itemIds.Count; i++)
         {
-            Assert.Equal(before[i] - int.Parse(GameCommon.StringToList_comma(recipe.item_num)[i]), BagNum(itemIds[i]));
+            Assert.Equal(before[i] - int.Parse(GameCommon.StringToList_comma(recipe.item_num)[i]), GameWorld.BagNum(itemIds[i]));
         }
         // No more ingredients: nobody else gets a waiter, so the count can come back to 0.
         data.MyBag.Clear();
@@ -102,7 +90,7 @@ public class MapTests
         Assert.True(GameWorld.RunUntil(() => seat.CurCustomer != null && seat.CurCustomer.transform.position == seat.MyCustomTrs.position, 30));
         var customer = seat.CurCustomer;
         GameWorld.Run(GameWorld.Frame);
-        Assert.Equal(Localization.Get("1073"), TipText());
+        Assert.Equal(Localization.Get("1073"), GameWorld.TipText());
 
         GameWorld.Run(10);
         Assert.Same(customer, seat.CurCustomer);
@@ -169,7 +157,7 @@ public class MapTests
 
         var (guest, bubble) = WaitForCounterGuest();
         bubble.GetComponentInChildren<Button>().onClick.Invoke();
-        Assert.Equal(Localization.Get("1074"), TipText());
+        Assert.Equal(Localization.Get("1074"), GameWorld.TipText());
         Assert.Equal(0, guest.RoomId);
         Assert.True(GameWorld.RunUntil(() => !guest.gameObject.activeSelf, 30));
         Assert.All(UserDataManager.instance.RoomDatas[3].roomCustomIds, id => Assert.True(string.IsNullOrEmpty(id)));

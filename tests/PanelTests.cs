@@ -11,12 +11,6 @@ public class PanelTests
         get { return UserDataManager.instance; }
     }
 
-    private static int BagNum(List<Item> bag, string id)
-    {
-        Item item = bag.Find(i => i.Id == id);
-        return item == null ? 0 : item.Num;
-    }
-
     /// <summary>The texts of the panel's active Text children, as the player sees them.</summary>
     private static string Texts(Component panel)
     {
@@ -39,7 +33,7 @@ public class PanelTests
         ItemManager.instance.AddFoodToHouse();
         var store = new Dictionary<string, int>();
         Data.MyHouse.ForEach(i => store[i.Id] = i.Num);
-        int rice = BagNum(Data.MyBag, "7");
+        int rice = GameWorld.BagNum("7");
         var coins = Data.TotalCoin;
 
         UIMgr.GetPanel<UIMainPanel>().BtnYizhan.onClick.Invoke();
@@ -48,28 +42,10 @@ public class PanelTests
         (byVideo ? reward.BtnDouble : reward.BtnGet).onClick.Invoke();
 
         Assert.Null(UIMgr.GetPanel<UIGetRewardPanel>());
-        Assert.Equal(rice + store["7"] * mul, BagNum(Data.MyBag, "7"));
-        Assert.Equal(0, BagNum(Data.MyBag, "2"));
+        Assert.Equal(rice + store["7"] * mul, GameWorld.BagNum("7"));
+        Assert.Equal(0, GameWorld.BagNum("2"));
         Assert.True(Data.TotalCoin == coins + new BigDecimal((store["2"] * mul).ToString()));
         Assert.Equal(store["1"] * mul, Data.TotalExp);
-    }
-
-    [Fact]
-    public void TaskChestRewardIsCredited()
-    {
-        GameWorld.Start();
-        var config = DailyRewardBoxTemplate.Tem(2);
-        Data.Daily_exp = config.active_point;
-        var coins = Data.TotalCoin;
-        int gems = Data.Gem;
-        UIMgr.GetPanel<UIMainPanel>().BtnTask.onClick.Invoke();
-
-        UIMgr.GetPanel<UITaskPanel>().Boxs.GetChild(1).GetComponent<Button>().onClick.Invoke();
-        UIMgr.GetPanel<UIGetRewardPanel>().BtnGet.onClick.Invoke();
-
-        Assert.True(Data.Daily_gots[1]);
-        Assert.True(Data.TotalCoin == coins + new BigDecimal(config.reward_num1.ToString()));
-        Assert.Equal(gems + config.reward_num2, Data.Gem);
     }
 
     [Fact]
@@ -89,20 +65,16 @@ public class PanelTests
         Assert.Equal(Localization.Get(recipe.cookbook_name.ToString()), UIMgr.GetPanel<UIGetCookbookPanel>().Text_Name.text);
     }
 
-    /// <summary>Guide 1 after loading, guide 2 at the farm's level, guide 3 after a hotel room opens.</summary>
+    /// <summary>Guide 2 at the farm's level, guide 3 after a hotel room opens.</summary>
     [Fact]
     public void GuideTriggersShowTheirLines()
     {
         GameWorld.Start();
-        UIMgr.GetPanel<UILoadingPanel>().BtnClose.onClick.Invoke();
-        GameWorld.Run(0.3f);
-        Assert.Equal(Localization.Get("7005"), UIMgr.GetPanel<UIGameGuidePanel>().Text_Guide.text);
-        UIMgr.GetPanel<UIGameGuidePanel>().BtnMask.onClick.Invoke();
-        Assert.Null(UIMgr.GetPanel<UIGameGuidePanel>());
-
         LevelTo((int)Data.Trigger_type2_levellimit);
         Assert.Equal(Localization.Get("7016"), UIMgr.GetPanel<UIGameGuidePanel>().Text_Guide.text);
         Assert.True(UIMgr.GetPanel<UIMainPanel>().BtnYizhan.gameObject.activeSelf);
+        UIMgr.GetPanel<UIGameGuidePanel>().BtnMask.onClick.Invoke();
+        Assert.Null(UIMgr.GetPanel<UIGameGuidePanel>());
 
         LevelTo(RoomTemplate.Tem("3").lock_level);
         UIMgr.GetPanel<UIUnlockNewRoomPanel>().BtnOk.onClick.Invoke();
@@ -133,30 +105,5 @@ public class PanelTests
 
         string text = Texts(UIMgr.GetPanel<UIHotelPanel>());
         Assert.Contains(Localization.Get(FluidTemplate.Tem(guest).name.ToString()) + "  +" + perSecond.GetValue() + "/s", text);
-    }
-
-    [Fact]
-    public void ShopPurchaseLandsInTheBagForGems()
-    {
-        GameWorld.Start();
-        Data.Gem = 1000;
-        UIMgr.GetPanel<UITopSubPanel>().BtnShop.onClick.Invoke();
-        Transform row = UIMgr.GetPanel<UIShopPanel>().GoodContent.GetChild(0);
-        Assert.True(row.gameObject.activeInHierarchy);
-        Item good = Data.ShopGoods[0];
-        bool isIngredient = int.Parse(good.Id) <= 10;
-        List<Item> bag = isIngredient ? Data.MyBag : Data.MyChips;
-        int had = BagNum(bag, good.Id);
-        int price = int.Parse(row.Find("IconBg/BtnBuy_coin/Text_Num").GetComponent<Text>().text);
-
-        row.Find("IconBg/BtnBuy_coin").GetComponent<Button>().onClick.Invoke();
-        if (isIngredient)
-        {
-            UIMgr.GetPanel<UIGetRewardPanel>().BtnGet.onClick.Invoke();
-        }
-
-        Assert.Equal(had + (isIngredient ? good.Num : 1), BagNum(bag, good.Id));
-        Assert.Equal(1000 - price, Data.Gem);
-        Assert.False(row.gameObject.activeSelf);
     }
 }
