@@ -24,28 +24,26 @@ public class CustomerBehaviour : IBehaviour
 
     public void EnterRoom(List<Vector3> path)
     {
-        var behaviour = new PlayInRoom(m_owner);
-        behaviour.SetPathNodes(path);
-        m_curBehaviour = behaviour;
+        Walk(new PlayInRoom(m_owner), path);
     }
 
     public void GoToCounter(List<Vector3> path)
     {
-        var behaviour = new GoToCounter(m_owner);
-        behaviour.SetPathNodes(path);
-        m_curBehaviour = behaviour;
+        Walk(new GoToCounter(m_owner), path);
     }
 
     public void EnterHotel(List<Vector3> path)
     {
-        var behaviour = new PlayInHotel(m_owner);
-        behaviour.SetPathNodes(path);
-        m_curBehaviour = behaviour;
+        Walk(new PlayInHotel(m_owner), path);
     }
 
     public void LeaveRoom(List<Vector3> path)
     {
-        var behaviour = new LeaveTheRoom(m_owner);
+        Walk(new LeaveTheRoom(m_owner), path);
+    }
+
+    private void Walk(BehaviourWithMovement behaviour, List<Vector3> path)
+    {
         behaviour.SetPathNodes(path);
         m_curBehaviour = behaviour;
     }

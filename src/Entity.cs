@@ -62,7 +62,7 @@ public class Entity : MonoBehaviour
         }
         else
         {
-            ShowAnimation(m_animator, type);
+            ShowAnimation(type);
         }
     }
 
@@ -73,8 +73,9 @@ public class Entity : MonoBehaviour
     /// <summary>
     /// Spine animation name and loop flag for each type (Play is the owner's own choice).
     /// </summary>
-    internal static void ShowAnimation(Transform trs, AnimatorControllerType type)
+    private void ShowAnimation(AnimatorControllerType type)
     {
+        Transform trs = m_animator;
         switch (type)
         {
             case AnimatorControllerType.Idle:

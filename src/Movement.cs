@@ -14,18 +14,13 @@ public class Movement
         m_owner = owner;
     }
 
-    public void Move()
-    {
-        Transform trs = m_owner.transform;
-        FaceTo(trs, Destination.x - trs.position.x);
-        trs.position = Vector3.MoveTowards(trs.position, Destination, m_owner.Speed * Time.deltaTime);
-    }
-
     /// <summary>
     /// Facing right is y = 180, as Seat.IsFaceToRight is used in PlayInRoom.
     /// </summary>
-    internal static void FaceTo(Transform trs, float dx)
+    public void Move()
     {
+        Transform trs = m_owner.transform;
+        float dx = Destination.x - trs.position.x;
         if (dx > 0.0001f)
         {
             trs.localEulerAngles = new Vector3(0, 180, 0);
@@ -34,5 +29,6 @@ public class Movement
         {
             trs.localEulerAngles = new Vector3(0, 0, 0);
         }
+        trs.position = Vector3.MoveTowards(trs.position, Destination, m_owner.Speed * Time.deltaTime);
     }
 }
