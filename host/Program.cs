@@ -45,7 +45,15 @@ public static class Program
                     {
                         name = name.Substring(0, space);
                     }
-                    Console.WriteLine(Tap(name, nth) ? "tapped " + name : "no active button or toggle named " + name);
+                    try
+                    {
+                        Console.WriteLine(Tap(name, nth) ? "tapped " + name : "no active button or toggle named " + name);
+                    }
+                    catch (Exception e)
+                    {
+                        // As Unity's event system does, a listener's exception is logged and play goes on.
+                        Debug.LogException(e);
+                    }
                     PlayerLoop.Step(FrameTime);
                     break;
                 case "drag":

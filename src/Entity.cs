@@ -19,8 +19,6 @@ public class Entity : MonoBehaviour
     /// </summary>
     [SerializeField]
     protected float m_speed = 2f;
-    private bool m_hasAnimator;
-    private AnimatorControllerType m_curAnimator;
 
     public float Speed { get { return m_speed; } }
 
@@ -46,16 +44,10 @@ public class Entity : MonoBehaviour
     }
 
     /// <summary>
-    /// Called every frame; the animation only changes when the type does.
+    /// Called every frame; an animation already playing is not restarted (ShowSkeletonAnimation).
     /// </summary>
     public void SetAnimatorController(AnimatorControllerType type)
     {
-        if (m_hasAnimator && m_curAnimator == type)
-        {
-            return;
-        }
-        m_hasAnimator = true;
-        m_curAnimator = type;
         if (type == AnimatorControllerType.Play)
         {
             SetAnimatorCtrIfPlay();

@@ -51,7 +51,7 @@ public class GameMap : MonoBehaviour
 
         EventMgr.Register(EventId.FlushRooms, FlushRooms);
         EventMgr.Register<int>(ConstValue.NOTIFY_MACHINEROOM_UNLOCK_MACHINE, roomId => machineRooms[roomId - 1].FlushRoom());
-        // Only FlushRooms is unregistered in OnDestroy; UseSkill stays registered.
+        // Only FlushRooms is unregistered in OnDestroy; the seat unlock and UseSkill stay registered.
         EventMgr.Register<int, float>(EventId.UseSkill, OnUseSkill);
     }
 

@@ -17,6 +17,11 @@ public class GameStart : MonoBehaviour
         TaskManager.instance.Init();
         GuideManager.instance.RegisterEvent();
         UserDataManager.instance.RefreshDaliyInfo();
+        // A new game's shop is stocked here; after that the map's countdown restocks it.
+        if (UserDataManager.instance.ShopFlushCD <= 0)
+        {
+            ItemManager.instance.FlushShopGoods();
+        }
     }
 
     /// <summary>

@@ -26,6 +26,7 @@ public class GoToCounter : BehaviourWithMovement
             if (!BaseSingleton<UserDataManager>.instance.IsOkGuideStep4 &&
                 BaseSingleton<UserDataManager>.instance.Level >= BaseSingleton<UserDataManager>.instance.Trigger_type3_levellimit && BaseSingleton<UserDataManager>.instance.IsOpenGuide)
             {
+                BaseSingleton<UserDataManager>.instance.IsOkGuideStep4 = true;
                 EventMgr.Notify(38, 4);
             }
         }

@@ -29,6 +29,8 @@ public class MoveCustomer : Customer
 
     public void Execute(List<Vector3> path, Action callBack)
     {
+        // Never in the entrance queue.
+        EntranceLineId = -1;
         m_speed = mSpeed;
         var move = new JustMove(this);
         move.SetPathNodes(path, callBack);

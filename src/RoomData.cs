@@ -1,3 +1,5 @@
+using System.Linq;
+
 /// <summary>
 /// One room's saved state. seatLevels and seatStages hold one entry per seat (main_carrierNum of
 /// them); a seat still locked has level 0. cur_carrierNum counts the seats unlocked so far, which
@@ -44,28 +46,11 @@ public class RoomData
 
     private static int Max(int[] values)
     {
-        int ret = 0;
-        if (values != null)
-        {
-            for (int i = 0; i < values.Length; i++)
-            {
-                if (values[i] > ret)
-                    ret = values[i];
-            }
-        }
-        return ret;
+        return values == null || values.Length == 0 ? 0 : values.Max();
     }
 
     private static int Min(int[] values)
     {
-        if (values == null || values.Length == 0)
-            return 0;
-        int ret = values[0];
-        for (int i = 1; i < values.Length; i++)
-        {
-            if (values[i] < ret)
-                ret = values[i];
-        }
-        return ret;
+        return values == null || values.Length == 0 ? 0 : values.Min();
     }
 }

@@ -88,11 +88,12 @@ public class EconomyTests
     [Fact]
     public void TheMysteryShopSellsForGemsAndRestocksWhenItsCountdownRunsOut()
     {
+        // A new game's shop is stocked at the start.
         GameWorld.Start();
         var data = UserDataManager.instance;
-        UIMgr.GetPanel<UITopSubPanel>().BtnShop.onClick.Invoke();
         Assert.Equal(8, data.ShopGoods.Count);
-        Assert.Equal(GlobalTemplate.Tem("shop_cd").goobal_num, data.ShopFlushCD);
+        Assert.InRange(data.ShopFlushCD, GlobalTemplate.Tem("shop_cd").goobal_num - 1, GlobalTemplate.Tem("shop_cd").goobal_num);
+        UIMgr.GetPanel<UITopSubPanel>().BtnShop.onClick.Invoke();
         UIShopPanel shop = UIMgr.GetPanel<UIShopPanel>();
         Assert.Equal(8, ActiveRows(shop.GoodContent));
         shop.BtnClose.onClick.Invoke();

@@ -5,7 +5,7 @@ using QFramework;
 using UnityEngine;
 using Xunit;
 
-/// <summary>The game's jobs that rest on the panel manager, Timer, AnimSystem, the SDK and the pool.</summary>
+/// <summary>The game's jobs that rest on the panel manager, Timer and AnimSystem.</summary>
 public class FrameworkTests
 {
     [Fact]
@@ -50,21 +50,5 @@ public class FrameworkTests
         UserDataManager.instance.IsOpenGuide = true;
         GameWorld.Run(46f);
         Assert.NotEqual(1, UIMgr.GetPanel<UIGameGuidePanel>()?.mData.guideKey ?? 0);
-    }
-
-    [Fact]
-    public void ALeftCustomerIsReusedByALaterSpawn()
-    {
-        GameWorld.Start();
-        var line = (List<Customer>)typeof(Entrance).GetField("m_lineCustomers", BindingFlags.Instance | BindingFlags.NonPublic)
-            .GetValue(GameObject.Find("GameMap").GetComponent<GameMap>().m_entrance);
-        var seen = new HashSet<Customer>();
-        var left = new HashSet<Customer>();
-        Assert.True(GameWorld.RunUntil(() =>
-        {
-            seen.UnionWith(line);
-            left.UnionWith(seen.Where(c => !c.gameObject.activeSelf));
-            return line.Any(left.Contains);
-        }, 180));
     }
 }

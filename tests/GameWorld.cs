@@ -8,13 +8,14 @@ using Xunit;
 
 /// <summary>
 /// One process runs every test, so each starts from a clean world: no objects, no event handlers,
-/// no manager singletons, no SDK subscriptions and an empty save file of its own.
+/// no manager singletons, no SDK subscriptions and an empty save file (or the last one kept, as
+/// for a restart).
 /// </summary>
 public static class GameWorld
 {
     public const float Frame = 0.05f;
 
-    public static void Reset()
+    public static void Reset(bool keepSave = false)
     {
         PlayerLoop.Reset();
         Clear(typeof(EventMgr), "m_handlers");
@@ -36,8 +37,11 @@ public static class GameWorld
             }
         }
         WJUtils.SetAdsRemoved(false);
-        PlayerPrefs.FilePath = Path.Combine(Path.GetTempPath(), "tavern-test-" + Guid.NewGuid().ToString("N") + ".prefs");
-        PlayerPrefs.DeleteAll();
+        PlayerPrefs.FilePath = Path.Combine(Path.GetTempPath(), "tavern-test.prefs");
+        if (!keepSave)
+        {
+            PlayerPrefs.DeleteAll();
+        }
     }
 
     /// <summary>A fresh new game: the data loaded as the start class loads it, no scene.</summary>
@@ -48,10 +52,10 @@ public static class GameWorld
         return UserDataManager.instance;
     }
 
-    /// <summary>A fresh new game started through the scene the host builds.</summary>
-    public static void Start()
+    /// <summary>A new game (or the saved one) started through the scene the host builds.</summary>
+    public static void Start(bool keepSave = false)
     {
-        Reset();
+        Reset(keepSave);
         SceneBuilder.Build();
         Run(Frame);
     }

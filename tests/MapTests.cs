@@ -138,11 +138,7 @@ public class MapTests
 
         // Saved on quit; the next start places the guest back in its room at once.
         PlayerLoop.ApplicationQuit();
-        var save = PlayerPrefs.FilePath;
-        GameWorld.Reset();
-        PlayerPrefs.FilePath = save;
-        SceneBuilder.Build();
-        GameWorld.Run(GameWorld.Frame);
+        GameWorld.Start(keepSave: true);
         var back = Map.machineRooms[2].machines[0].MySeats[0].CurCustomer;
         Assert.NotNull(back);
         Assert.Equal(guest.Id, back.Id);

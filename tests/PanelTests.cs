@@ -106,4 +106,23 @@ public class PanelTests
         string text = Texts(UIMgr.GetPanel<UIHotelPanel>());
         Assert.Contains(Localization.Get(FluidTemplate.Tem(guest).name.ToString()) + "  +" + perSecond.GetValue() + "/s", text);
     }
+
+    [Fact]
+    public void WarehouseListsTheBagAndMarksWhatOwnedRecipesLack()
+    {
+        GameWorld.Start();
+        // Recipes 1 and 3 need 3 rice (7); recipes 2 and 4 can be cooked.
+        Data.MyBag = new List<Item> { new Item { Id = "7", Num = 2 }, new Item { Id = "8", Num = 5 } };
+
+        UIMgr.GetPanel<UIMainPanel>().BtnWarehouse.onClick.Invoke();
+
+        var panel = UIMgr.GetPanel<UIWarehousePanel>();
+        Text rice = panel.GoodContent.Find("7/IconBg/Text_Num").GetComponent<Text>();
+        Text vegetables = panel.GoodContent.Find("8/IconBg/Text_Num").GetComponent<Text>();
+        Assert.True(rice.gameObject.activeInHierarchy && vegetables.gameObject.activeInHierarchy);
+        Assert.Equal("2", rice.text);
+        Assert.Equal(Color.red, rice.color);
+        Assert.NotEqual(Color.red, vegetables.color);
+        Assert.Equal(Localization.Get("3001") + "|" + Localization.Get("3003"), Texts(panel.LackContent));
+    }
 }

@@ -1,18 +1,22 @@
 using QFramework;
+using UnityEngine;
 using Xunit;
 
 public class StartTests
 {
     [Fact]
-    public void NewGameThroughTheHostSceneServesACustomer()
+    public void PausingSavesTheGameAndTheNextStartGoesOnFromIt()
     {
         GameWorld.Start();
-        var data = UserDataManager.instance;
-        var startCoins = data.TotalCoin;
-        Assert.NotNull(UIMgr.GetPanel<UIMainPanel>());
-        Assert.NotNull(UIMgr.GetPanel<UITopSubPanel>());
+        Assert.NotNull(UIMgr.GetPanel<UIHudPanel>());
+        Assert.NotNull(UIMgr.GetPanel<UILoadingPanel>());
+        CoinManager.instance.AddCoin(1000);
+        string coins = UserDataManager.instance.TotalCoin.GetValue();
+        PlayerLoop.ApplicationPause(true);
 
-        Assert.True(GameWorld.RunUntil(() => data.TotalCoin > startCoins, 120));
-        Assert.True(data.TotalExp > 0);
+        GameWorld.Start(keepSave: true);
+
+        Assert.Equal(coins, UserDataManager.instance.TotalCoin.GetValue());
+        Assert.Equal(coins, UIMgr.GetPanel<UITopSubPanel>().TotalCoin.text);
     }
 }

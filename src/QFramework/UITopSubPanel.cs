@@ -77,12 +77,7 @@ namespace QFramework
 			// The display refreshes on each CoinChanged event. OnClose unregisters the same
 			// handler.
 			EventMgr.Register((int)EGameEvent.CoinChanged, OnCoinChanged);
-			// ShopFlushCD is 0 only before the first stocking (a new game), so the shop is stocked then.
-			BtnShop.onClick.AddListener(() =>
-			{
-				if (UserDataManager.instance.ShopFlushCD <= 0) ItemManager.instance.FlushShopGoods();
-				UIMgr.OpenPanel<UIShopPanel>();
-			});
+			BtnShop.onClick.AddListener(() => { UIMgr.OpenPanel<UIShopPanel>(); });
 		}
 
 		protected override void OnOpen(IUIData uiData)

@@ -55,22 +55,22 @@ internal sealed class FrameRunner : MonoBehaviour
 
     private void Update()
     {
-        // Jobs added by a callback this frame start ticking next frame. A job whose tick throws
-        // counts as done (a fired timer is used up), so it cannot stall the jobs after it.
+        // Jobs added by a callback this frame start ticking next frame. A job whose tick throws is
+        // logged and counts as done (a fired timer is used up); the jobs after it still run.
         foreach (Job job in m_jobs.ToArray())
         {
             if (job.removed)
             {
                 continue;
             }
-            bool done = true;
             try
             {
-                done = job.tick(Time.deltaTime);
+                job.removed |= job.tick(Time.deltaTime);
             }
-            finally
+            catch (Exception e)
             {
-                job.removed |= done;
+                job.removed = true;
+                Debug.LogException(e);
             }
         }
         m_jobs.RemoveAll(j => j.removed);
