@@ -47,7 +47,7 @@ public static class Program
                     }
                     try
                     {
-                        Console.WriteLine(Tap(name, nth) ? "tapped " + name : "no active button or toggle named " + name);
+                        Console.WriteLine(Tap(name, nth) ? "tapped " + name : "no active button, toggle or collider named " + name);
                     }
                     catch (Exception e)
                     {
@@ -93,16 +93,16 @@ public static class Program
     }
 
     /// <summary>
-    /// One finger pressed at the start point, moved in a few steps, lifted at the end point.
+    /// One finger pressed at the start point, moved in a few steps, lifted at the end point; with
+    /// no steps, pressed and lifted.
     /// </summary>
-    private static void Drag(float x1, float y1, float x2, float y2)
+    public static void Drag(float x1, float y1, float x2, float y2, int steps = 5)
     {
-        const int steps = 5;
         var from = new Vector2(x1, y1);
         var last = from;
         for (int i = 0; i <= steps + 1; i++)
         {
-            var pos = Vector2.Lerp(from, new Vector2(x2, y2), Mathf.Clamp01((float)i / steps));
+            var pos = Vector2.Lerp(from, new Vector2(x2, y2), i >= steps ? 1f : (float)i / steps);
             var phase = i == 0 ? TouchPhase.Began : i <= steps ? TouchPhase.Moved : TouchPhase.Ended;
             Input.SetMousePosition(new Vector3(pos.x, pos.y, 0));
             Input.SetMouseButton(0, phase != TouchPhase.Ended);
@@ -116,9 +116,10 @@ public static class Program
 
     /// <summary>
     /// Clicks the nth (from 1) active button or toggle of that name: the open panels, topmost
-    /// first, then the world.
+    /// first, then the world; else touches the scene object of that name that has a collider at
+    /// its screen point.
     /// </summary>
-    private static bool Tap(string name, int nth)
+    public static bool Tap(string name, int nth)
     {
         foreach (var root in SearchOrder())
         {
@@ -135,6 +136,18 @@ public static class Program
                 if (toggle.name == name && IsActive(toggle.transform) && --nth == 0)
                 {
                     toggle.isOn = !toggle.isOn || toggle.group != null;
+                    return true;
+                }
+            }
+        }
+        foreach (var root in SceneBuilder.Roots)
+        {
+            foreach (var box in root.GetComponentsInChildren<BoxCollider>())
+            {
+                if (box.name == name && --nth == 0)
+                {
+                    var point = Camera.main.WorldToScreenPoint(box.transform.position);
+                    Drag(point.x, point.y, point.x, point.y, 0);
                     return true;
                 }
             }

@@ -84,7 +84,8 @@ public class Entrance : MonoBehaviour
     }
 
     /// <summary>
-    /// Called every frame by the customer waiting at the head of the queue.
+    /// Called every frame by the customer waiting at the head of the queue. Guests go to the
+    /// counter once a guest room has been bought, even when every one is taken.
     /// </summary>
     public void EnterRoom()
     {
@@ -109,7 +110,7 @@ public class Entrance : MonoBehaviour
             // The guest at the counter has been answered (GoToCounter set the cooldown).
             m_counterCustomer = null;
         }
-        else if (m_counterCustomer == null && (userData.RoomDatas[3].isOpen || userData.RoomDatas[4].isOpen))
+        else if (m_counterCustomer == null && userData.RoomDatas[3].cur_carrierNum + userData.RoomDatas[4].cur_carrierNum > 0)
         {
             m_counterCustomer = head;
             LeaveLine();

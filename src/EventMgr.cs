@@ -9,7 +9,7 @@ using UnityEngine;
 /// </summary>
 public static class EventMgr
 {
-    private static readonly Dictionary<int, List<Delegate>> m_handlers = new Dictionary<int, List<Delegate>>();
+    private static readonly Dictionary<int, List<Delegate>> s_handlers = new Dictionary<int, List<Delegate>>();
 
     public static void Register(int id, Action handler) { Add(id, handler); }
     public static void Register<T1>(int id, Action<T1> handler) { Add(id, handler); }
@@ -60,10 +60,10 @@ public static class EventMgr
     private static void Add(int id, Delegate handler)
     {
         List<Delegate> list;
-        if (!m_handlers.TryGetValue(id, out list))
+        if (!s_handlers.TryGetValue(id, out list))
         {
             list = new List<Delegate>();
-            m_handlers.Add(id, list);
+            s_handlers.Add(id, list);
         }
         list.Add(handler);
     }
@@ -71,7 +71,7 @@ public static class EventMgr
     private static void Remove(int id, Delegate handler)
     {
         List<Delegate> list;
-        if (m_handlers.TryGetValue(id, out list))
+        if (s_handlers.TryGetValue(id, out list))
             list.Remove(handler);
     }
 
@@ -82,7 +82,7 @@ public static class EventMgr
     private static IEnumerable<Delegate> Handlers(int id)
     {
         List<Delegate> list;
-        if (!m_handlers.TryGetValue(id, out list))
+        if (!s_handlers.TryGetValue(id, out list))
             yield break;
         foreach (Delegate d in list.ToArray())
         {

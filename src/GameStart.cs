@@ -3,7 +3,7 @@ using UnityEngine;
 
 /// <summary>
 /// The game scene's start object: loads the save and the managers, opens the main panels and
-/// builds the map, and saves the game when the application is paused or quits.
+/// builds the map, starts the music, and saves the game when the application is paused or quits.
 /// </summary>
 public class GameStart : MonoBehaviour
 {
@@ -35,6 +35,7 @@ public class GameStart : MonoBehaviour
         UIMgr.OpenPanel<UITopSubPanel>();
         UIMgr.OpenPanel<UILoadingPanel>();
         GlobalManager.instance.GameMap.Init();
+        Common.PlayBackground("BGM:music_game");
     }
 
     private void OnApplicationPause(bool paused)

@@ -17,25 +17,6 @@ public class ItemTemplate
     public int item_des;
     public string icon;
   
-	public static List<ItemTemplate> Lis(params object[] keys)
-	{
-	    Dic();
-		string pTmpKey = "";
-	    foreach (object pkey in keys)
-	    {
-	        pTmpKey = pTmpKey + pkey.ToString() + ":";
-	    }
-	    List<ItemTemplate> lis = new List<ItemTemplate>();
-	    foreach (var item in msData)
-	    {
-	        if ((item.Key.ToString() + ":").StartsWith(pTmpKey))
-	        {
-	            lis.Add(item.Value);
-	        }
-	    }
-	    return lis;
-	}
-
     public static Dictionary<string, ItemTemplate> Dic()
     {
 		if (!msIsInit)

@@ -6,7 +6,7 @@
 /// </summary>
 public static class UnitConversion
 {
-    private static readonly string[] Units = { "", "K", "M", "B", "T" };
+    private static readonly string[] s_units = { "", "K", "M", "B", "T" };
 
     public static string ConvertString(string value)
     {
@@ -36,9 +36,9 @@ public static class UnitConversion
 
     private static string UnitName(int group)
     {
-        if (group < Units.Length)
-            return Units[group];
-        int i = group - Units.Length;
+        if (group < s_units.Length)
+            return s_units[group];
+        int i = group - s_units.Length;
         return ((char)('a' + i / 26 % 26)).ToString() + (char)('a' + i % 26);
     }
 }

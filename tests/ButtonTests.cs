@@ -32,7 +32,7 @@ public class ButtonTests
     }
 
     [Fact]
-    public void CounterTabsListTheirCategoryAndARowFocusesItsSeat()
+    public void CounterTabsListTheirCategoryAndARowFocusesItsSeatWithinThePanBounds()
     {
         GameWorld.Start();
         var panel = OpenCounter();
@@ -48,7 +48,12 @@ public class ButtonTests
         GameWorld.Run(1);
         var seat = MachineOf("101").transform.position;
         var camera = Camera.main.transform.position;
-        Assert.Equal(new Vector2(seat.x, seat.y - 2f), new Vector2(camera.x, camera.y));
+        Assert.Equal(new Vector3(seat.x, seat.y - 2f, -10f), camera);
+
+        // The focused seat lies inside the pan bounds, so a drag still moves the camera.
+        panel.BtnClose.onClick.Invoke();
+        Program.Drag(540, 960, 340, 960);
+        Assert.True(Camera.main.transform.position.x > camera.x);
     }
 
     [Fact]

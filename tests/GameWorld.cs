@@ -18,7 +18,7 @@ public static class GameWorld
     public static void Reset(bool keepSave = false)
     {
         PlayerLoop.Reset();
-        Clear(typeof(EventMgr), "m_handlers");
+        Clear(typeof(EventMgr), "s_handlers");
         foreach (Type type in typeof(GameMap).Assembly.GetTypes())
         {
             for (Type t = type.BaseType; t != null; t = t.BaseType)

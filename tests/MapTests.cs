@@ -8,7 +8,7 @@ using Xunit;
 
 /// <summary>
 /// The living map: customers queue, eat in room 1 served by waiters, check in at the hotel counter;
-/// the farm cart delivers; a seat unlock shows on the map.
+/// the farm cart delivers and a tap on the farm collects; a seat unlock shows on the map.
 /// </summary>
 public class MapTests
 {
@@ -115,15 +115,17 @@ public class MapTests
     }
 
     [Fact]
-    public void HotelGuestChecksInThroughTheBedBubbleAndPays()
+    public void HotelGuestsComeOnceARoomIsBoughtCheckInAndPayAndAFullHotelSendsThemAway()
     {
         GameWorld.Start();
         var data = UserDataManager.instance;
-        OpenHotelRoom3(true);
+        OpenHotelRoom3(false);
         var room = Map.machineRooms[2];
         Assert.True(room.gameObject.activeSelf);
-        Assert.True(room.machines[0].IsOpen);
+        Assert.False(GameWorld.RunUntil(() => Huds<HudHint>().Any(h => Owner(h) != null && Owner(h).RoomId == 0), 60));
 
+        GlobalManager.instance.UnlockNewSeat(3);
+        Assert.True(room.machines[0].IsOpen);
         var (guest, bubble) = WaitForCounterGuest();
         bubble.GetComponentInChildren<Button>().onClick.Invoke();
         Assert.False(bubble.gameObject.activeSelf);
@@ -136,6 +138,13 @@ public class MapTests
         GameWorld.Run(2);
         Assert.True(data.TotalCoin_fromHotel > income);
 
+        // The one room is taken: the next guest gets the tip and leaves.
+        var (turnedAway, bubble2) = WaitForCounterGuest();
+        bubble2.GetComponentInChildren<Button>().onClick.Invoke();
+        Assert.Equal(Localization.Get("1074"), GameWorld.TipText());
+        Assert.Equal(0, turnedAway.RoomId);
+        Assert.True(GameWorld.RunUntil(() => !turnedAway.gameObject.activeSelf, 30));
+
         // Saved on quit; the next start places the guest back in its room at once.
         PlayerLoop.ApplicationQuit();
         GameWorld.Start(keepSave: true);
@@ -143,20 +152,6 @@ public class MapTests
         Assert.NotNull(back);
         Assert.Equal(guest.Id, back.Id);
         Assert.Equal(Map.machineRooms[2].machines[0].MySeats[0].MyCustomTrs.position, back.transform.position);
-    }
-
-    [Fact]
-    public void FullHotelSendsTheGuestAway()
-    {
-        GameWorld.Start();
-        OpenHotelRoom3(false);
-
-        var (guest, bubble) = WaitForCounterGuest();
-        bubble.GetComponentInChildren<Button>().onClick.Invoke();
-        Assert.Equal(Localization.Get("1074"), GameWorld.TipText());
-        Assert.Equal(0, guest.RoomId);
-        Assert.True(GameWorld.RunUntil(() => !guest.gameObject.activeSelf, 30));
-        Assert.All(UserDataManager.instance.RoomDatas[3].roomCustomIds, id => Assert.True(string.IsNullOrEmpty(id)));
     }
 
     [Fact]
@@ -179,6 +174,26 @@ public class MapTests
         env.farmFull.gameObject.SetActive(false);
         Assert.True(GameWorld.RunUntil(() => data.MyHouse.Count > 0, 65));
         Assert.True(env.farmFull.gameObject.activeSelf);
+    }
+
+    [Fact]
+    public void TappingTheFarmCollectsItsStoreFromItsUnlockLevel()
+    {
+        GameWorld.Start();
+        var data = UserDataManager.instance;
+        Assert.True(GameWorld.RunUntil(() => data.MyHouse.Count > 0, 20));
+        var store = data.MyHouse.ToArray();
+        Assert.True(Program.Tap("Farm", 1));
+        Assert.Null(UIMgr.GetPanel<UIGetRewardPanel>());
+        Assert.Equal(store, data.MyHouse);
+
+        data.Level = (int)data.Trigger_type2_levellimit;
+        Program.Tap("Farm", 1);
+        Assert.Equal(store, UIMgr.GetPanel<UIGetRewardPanel>().mData.items);
+        Assert.Empty(data.MyHouse);
+
+        Program.Tap("Farm", 1);
+        Assert.Equal(Localization.Get("1070"), GameWorld.TipText());
     }
 
     [Fact]

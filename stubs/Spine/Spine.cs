@@ -17,14 +17,12 @@ namespace Spine
     /// <summary>One animation playing on a track.</summary>
     public class TrackEntry
     {
-        internal TrackEntry(Animation animation, bool loop)
+        internal TrackEntry(Animation animation)
         {
             Animation = animation;
-            Loop = loop;
         }
 
         public Animation Animation { get; }
-        public bool Loop { get; }
         public float TimeScale { get; set; } = 1f;
     }
 
@@ -35,7 +33,7 @@ namespace Spine
 
         public TrackEntry SetAnimation(int trackIndex, string animationName, bool loop)
         {
-            var entry = new TrackEntry(new Animation(animationName), loop);
+            var entry = new TrackEntry(new Animation(animationName));
             m_tracks[trackIndex] = entry;
             return entry;
         }

@@ -16,6 +16,7 @@ namespace UnityEngine
         internal bool m_isAsset;
 
         public string tag = "Untagged";
+        public int layer;
 
         public GameObject() : this("New Game Object") { }
 
@@ -187,6 +188,7 @@ namespace UnityEngine
             go.m_activeSelf = src.m_activeSelf;
             go.m_placeholder = src.m_placeholder;
             go.tag = src.tag;
+            go.layer = src.layer;
             map[src] = go;
             go.m_transform.CopyLocal(src.m_transform);
             map[src.m_transform] = go.m_transform;

@@ -1,6 +1,5 @@
-// Stand-in for the Unity engine (UnityEngine): input, fed by the host before each frame.
+// Stand-in for the Unity engine (UnityEngine): mouse and touch input, fed by the host before each frame.
 using System;
-using System.Collections.Generic;
 
 namespace UnityEngine
 {
@@ -31,31 +30,16 @@ namespace UnityEngine
         private static Vector3 s_fedMouse;
         private static readonly bool[] s_fedButtons = new bool[3];
         private static Touch[] s_fedTouches = new Touch[0];
-        private static readonly HashSet<KeyCode> s_fedKeys = new HashSet<KeyCode>();
 
         private static Vector3 s_mouse;
         private static bool[] s_buttons = new bool[3];
         private static bool[] s_prevButtons = new bool[3];
         private static Touch[] s_touches = new Touch[0];
-        private static HashSet<KeyCode> s_keys = new HashSet<KeyCode>();
-        private static HashSet<KeyCode> s_prevKeys = new HashSet<KeyCode>();
 
         // Stand-in only: what the next frames report.
         public static void SetMousePosition(Vector3 position) { s_fedMouse = position; }
         public static void SetMouseButton(int button, bool held) { s_fedButtons[button] = held; }
         public static void SetTouches(params Touch[] touches) { s_fedTouches = (Touch[])touches.Clone(); }
-
-        public static void SetKey(KeyCode key, bool held)
-        {
-            if (held)
-            {
-                s_fedKeys.Add(key);
-            }
-            else
-            {
-                s_fedKeys.Remove(key);
-            }
-        }
 
         public static Vector3 mousePosition => s_mouse;
         public static bool GetMouseButtonUp(int button) => !s_buttons[button] && s_prevButtons[button];
@@ -70,7 +54,8 @@ namespace UnityEngine
             return s_touches[index];
         }
 
-        public static bool GetKeyDown(KeyCode key) => s_keys.Contains(key) && !s_prevKeys.Contains(key);
+        /// <summary>No keyboard is fed here.</summary>
+        public static bool GetKeyDown(KeyCode key) => false;
 
         /// <summary>Latches the fed state for the frame; Down/Up compare with the previous frame.</summary>
         internal static void BeginFrame()
@@ -79,8 +64,6 @@ namespace UnityEngine
             s_prevButtons = s_buttons;
             s_buttons = (bool[])s_fedButtons.Clone();
             s_touches = s_fedTouches;
-            s_prevKeys = s_keys;
-            s_keys = new HashSet<KeyCode>(s_fedKeys);
         }
 
         internal static void Reset()
@@ -90,9 +73,6 @@ namespace UnityEngine
             s_buttons = new bool[3];
             s_prevButtons = new bool[3];
             s_fedTouches = s_touches = new Touch[0];
-            s_fedKeys.Clear();
-            s_keys = new HashSet<KeyCode>();
-            s_prevKeys = new HashSet<KeyCode>();
         }
     }
 }

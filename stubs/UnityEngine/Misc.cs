@@ -143,19 +143,62 @@ namespace UnityEngine
         }
     }
 
+    /// <summary>Nothing reads what was hit, only whether something was.</summary>
     public struct RaycastHit
     {
-        public Vector3 point { get; set; }
-        public Transform transform { get; set; }
     }
 
-    /// <summary>There are no colliders here, so nothing is ever hit.</summary>
+    /// <summary>A box in the object's space as far as position and scale go (rotation is not applied).</summary>
+    public class BoxCollider : Component
+    {
+        public Vector3 center;
+        public Vector3 size = Vector3.one;
+
+        /// <summary>Distance along the ray to where it enters the box; a ray starting inside misses, as in Unity.</summary>
+        internal bool Intersect(Ray ray, out float distance)
+        {
+            Vector3 scale = transform.lossyScale;
+            Vector3 mid = transform.position + Vector3.Scale(scale, center);
+            Vector3 half = Vector3.Scale(scale, size) * 0.5f;
+            float near = float.NegativeInfinity, far = float.PositiveInfinity;
+            bool crosses = Slab(ray.origin.x - mid.x, ray.direction.x, half.x, ref near, ref far)
+                && Slab(ray.origin.y - mid.y, ray.direction.y, half.y, ref near, ref far)
+                && Slab(ray.origin.z - mid.z, ray.direction.z, half.z, ref near, ref far);
+            distance = near;
+            return crosses && near >= 0f && near <= far;
+        }
+
+        private static bool Slab(float offset, float direction, float half, ref float near, ref float far)
+        {
+            half = Math.Abs(half);
+            if (Math.Abs(direction) < 1e-6f)
+            {
+                return Math.Abs(offset) <= half;
+            }
+            float t1 = (-half - offset) / direction, t2 = (half - offset) / direction;
+            near = Math.Max(near, Math.Min(t1, t2));
+            far = Math.Min(far, Math.Max(t1, t2));
+            return true;
+        }
+    }
+
     public static class Physics
     {
+        /// <summary>The nearest box collider of an active object on a layer in the mask, within maxDistance.</summary>
         public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance = float.PositiveInfinity, int layerMask = -5)
         {
             hitInfo = default;
-            return false;
+            bool found = false;
+            foreach (Component c in Lifecycle.s_components)
+            {
+                if (c is BoxCollider box && box.m_gameObject.IsLive && (layerMask & (1 << box.m_gameObject.layer)) != 0
+                    && box.Intersect(ray, out float distance) && distance <= maxDistance)
+                {
+                    maxDistance = distance;
+                    found = true;
+                }
+            }
+            return found;
         }
     }
 

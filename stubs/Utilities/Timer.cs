@@ -1,4 +1,4 @@
-// Stand-in for the utility library's Timer: delayed and repeated callbacks on the frame clock.
+// Stand-in for the utility library's Timer: one delayed callback a call, on the frame clock.
 using System;
 
 public static class Timer
