@@ -136,6 +136,8 @@ public partial class AdsManager
             return;
         }
 
+        InterstitialType = from;
+
         // 判断网络情况
         if (Application.internetReachability == NetworkReachability.NotReachable)
         {
@@ -145,8 +147,6 @@ public partial class AdsManager
             if (null != onInsertClose) onInsertClose();
             return;
         }
-
-        InterstitialType = from;
 
         // 判断防刷
         if ((DateTime.Now - s_last_show_ads_time).TotalSeconds > InterstitialGapTime)

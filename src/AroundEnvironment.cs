@@ -16,7 +16,7 @@ public class AroundEnvironment : MonoBehaviour
 
     /// <summary>
     /// Seconds between trips of the cart. ChefuGO re-arms itself after every trip, so trips repeat
-    /// at this interval.
+    /// at this interval until OnDestroy cancels the timer.
     /// </summary>
     float chefuCD = 60;
     void Start()
@@ -38,7 +38,7 @@ public class AroundEnvironment : MonoBehaviour
     void ChefuGO()
     {
         chefu.GetComponent<Chefu>().GOGOGO(this);
-        Timer.DelayCallBack(chefuCD, (obj) => {
+        Timer.AddTimer(chefuCD, false, 1, "chefu", (obj) => {
             ChefuGO();
         });
     }
@@ -52,6 +52,9 @@ public class AroundEnvironment : MonoBehaviour
 
     private void OnDestroy()
     {
+        EventMgr.Unregister(24, FlushCards);
+        EventMgr.Unregister(18, FlushRooms);
+        Timer.DestroyTimer("chefu");
     }
 
     /// <summary>

@@ -135,6 +135,7 @@ public class CameraCtrl : MonoBehaviour
                     Debug.Log($" curSize <{curSize}>");
                     curSize = Mathf.Clamp(curSize, sizeMin, sizeMax);
                     Camera.main.orthographicSize = curSize;
+                    FlushHUD();
                 }
 
                 lastDist = curDist;

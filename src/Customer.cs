@@ -126,6 +126,7 @@ public class Customer : Entity
         // Timer names are keyed by EntranceLineId, so customers sharing a line id share timers.
         Timer.DestroyTimer("emoji" + EntranceLineId);
         Timer.DestroyTimer("angry" + EntranceLineId);
+        Timer.DestroyTimer("conversation" + EntranceLineId);
     }
 
     public void ResetData()

@@ -50,9 +50,13 @@ public class GameMap : MonoBehaviour
         }
 
         EventMgr.Register(EventId.FlushRooms, FlushRooms);
-        EventMgr.Register<int>(ConstValue.NOTIFY_MACHINEROOM_UNLOCK_MACHINE, roomId => machineRooms[roomId - 1].FlushRoom());
-        // Only FlushRooms is unregistered in OnDestroy; the seat unlock and UseSkill stay registered.
+        EventMgr.Register<int>(ConstValue.NOTIFY_MACHINEROOM_UNLOCK_MACHINE, FlushRoom);
         EventMgr.Register<int, float>(EventId.UseSkill, OnUseSkill);
+    }
+
+    private void FlushRoom(int roomId)
+    {
+        machineRooms[roomId - 1].FlushRoom();
     }
 
     private void OnUseSkill(int skillId, float arg2)
@@ -68,6 +72,8 @@ public class GameMap : MonoBehaviour
     private void OnDestroy()
     {
         EventMgr.Unregister(EventId.FlushRooms, FlushRooms);
+        EventMgr.Unregister<int>(ConstValue.NOTIFY_MACHINEROOM_UNLOCK_MACHINE, FlushRoom);
+        EventMgr.Unregister<int, float>(EventId.UseSkill, OnUseSkill);
     }
 
     private void FlushRooms()
@@ -172,10 +178,10 @@ public class GameMap : MonoBehaviour
         {
             float gemRanMax = GlobalTemplate.Tem("npc_drop_diamond_max").goobal_num;
 
-            // Float Random.Range truncated to int, so the max value is almost never reached. With
-            // min 5 and max 10 the result is usually 5 to 9.
-            int count = (int)UnityEngine.Random.Range(GlobalTemplate.Tem("npc_drop_diamond_min").goobal_num,
-                gemRanMax);
+            // Int Random.Range excludes its upper bound, so one is added to reach the max: with min
+            // 5 and max 10 the result is 5 to 10.
+            int count = UnityEngine.Random.Range((int)GlobalTemplate.Tem("npc_drop_diamond_min").goobal_num,
+                (int)gemRanMax + 1);
             CoinManager.instance.AddGem(count, GetGemSourceType.hotel);
             var tipsData = new UITipsPanelData();
             var roomName = RoomTemplate.Tem(roomId + "");

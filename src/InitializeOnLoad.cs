@@ -12,6 +12,16 @@ using QFramework;
 #endif
 public class InitializeOnLoad : MonoBehaviour
 {
+#if UNITY_EDITOR
+    static InitializeOnLoad()
+    {
+        EditorApplication.playModeStateChanged += state =>
+        {
+            if (state == PlayModeStateChange.EnteredPlayMode) Initialize();
+        };
+    }
+#endif
+
     static void Initialize()
     {
         if (SceneManager.GetActiveScene().name == "Test")

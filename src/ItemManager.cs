@@ -442,14 +442,15 @@ public class ItemManager : BaseSingleton<ItemManager>
                 int level = UserDataManager.instance.Level;//玩家等级
                 ExpTemplate data = ExpTemplate.Tem(new object[] { level.ToString() });
 
-                // When no recipe fragment qualifies, this gives an empty ID, and that slot is
-                // still added with a count of 1.
+                // When no recipe fragment qualifies, this gives an empty ID, and no good is added
+                // for that slot.
                 string itemId = ItemManager.instance.GetRandomItemByDropId(data.dropID);
                 Item data1 = new Item();
                 data1.Id = itemId;
                 data1.Num = 1;
 
-                UserDataManager.instance.ShopGoods.Add(data1);
+                if (!string.IsNullOrEmpty(itemId))
+                    UserDataManager.instance.ShopGoods.Add(data1);
             }
 
         }

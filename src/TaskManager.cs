@@ -94,15 +94,15 @@ public class TaskManager : BaseSingleton<TaskManager>
         foreach (string id in all)
         {
             // active == 0 marks an achievement and active > 0 a daily task; any other type yields
-            // an empty list.
+            // an empty list, and a key without a template is in neither.
             if (type == TaskType.achievement)
             {
-                if(TaskTemplate.Tem(id).active == 0)
+                if(TaskTemplate.Tem(id)?.active == 0)
                     res.Add(id);
             }
             else if (type == TaskType.daily)
             {
-                if (TaskTemplate.Tem(id).active > 0)
+                if (TaskTemplate.Tem(id)?.active > 0)
                     res.Add(id);
             }
         }

@@ -27,8 +27,10 @@ public class UserDataManager : BaseSingleton<UserDataManager>
         set
         {
             // Assigning the whole object saves at once, so the replacement is written to disk
-            // before any other change.
+            // before any other change. Its coin totals are loaded first, or the save would write
+            // the old ones over them.
             m_userData = value;
+            InitData();
             SaveUserData();
         }
     }
@@ -75,15 +77,22 @@ public class UserDataManager : BaseSingleton<UserDataManager>
         if (!string.IsNullOrEmpty( obj))
         {
             string bj = obj;
-            //  加密
-            if (PlayerPrefs.GetInt("encrypted") == 1)
+            try
             {
-                bj = CryptUtils.Decrypt(obj, "<TRIPLEDES_KEY>", "<TRIPLEDES_IV>", CryptUtils.EncryptType.C);
+                //  加密
+                if (PlayerPrefs.GetInt("encrypted") == 1)
+                {
+                    bj = CryptUtils.Decrypt(obj, "<TRIPLEDES_KEY>", "<TRIPLEDES_IV>", CryptUtils.EncryptType.C);
+                }
+
+                m_userData = JsonMapper.ToObject<UserData>(bj);
             }
-            
-            // A missing or malformed blob throws here and leaves the default data in place.
-            // InitData is then skipped, so the coin totals stay unset.
-            m_userData = JsonMapper.ToObject<UserData>(bj);
+            catch (Exception e)
+            {
+                // A blob that fails to decrypt or parse leaves the default data in place, and
+                // InitData still runs, so the game can save again.
+                Debug.LogException(e);
+            }
         }
    
         InitData();

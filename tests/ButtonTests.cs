@@ -54,6 +54,17 @@ public class ButtonTests
         panel.BtnClose.onClick.Invoke();
         Program.Drag(540, 960, 340, 960);
         Assert.True(Camera.main.transform.position.x > camera.x);
+
+        // Pinching two fingers together zooms out to the largest size, and the HUD shrinks to match.
+        foreach (float spread in new[] { 300f, 100f })
+        {
+            Input.SetTouches(new Touch { position = new Vector2(540 - spread, 960), phase = TouchPhase.Moved },
+                new Touch { fingerId = 1, position = new Vector2(540 + spread, 960), phase = TouchPhase.Moved });
+            GameWorld.Run(GameWorld.Frame);
+        }
+        Input.SetTouches();
+        Assert.Equal(8.5f, Camera.main.orthographicSize);
+        Assert.Equal(Vector3.one * 0.5f, UIMgr.GetPanel<UIHudPanel>().transform.localScale);
     }
 
     [Fact]

@@ -96,15 +96,14 @@ public class EconomyTests
         UIMgr.GetPanel<UITopSubPanel>().BtnShop.onClick.Invoke();
         UIShopPanel shop = UIMgr.GetPanel<UIShopPanel>();
         Assert.Equal(8, ActiveRows(shop.GoodContent));
-        shop.BtnClose.onClick.Invoke();
 
-        // One ingredient and one recipe fragment on the shelf.
+        // One ingredient and one recipe fragment on the shelf; the open shop shows only them.
         data.ShopGoods = new List<Item> { new Item { Id = "7", Num = 5 }, new Item { Id = "16", Num = 1 } };
         CoinManager.instance.AddGem(100);
         int gems = data.Gem;
         int rice = GameWorld.BagNum("7");
         UIMgr.GetPanel<UITopSubPanel>().BtnShop.onClick.Invoke();
-        shop = UIMgr.GetPanel<UIShopPanel>();
+        Assert.Equal(2, ActiveRows(shop.GoodContent));
         Button Buy(int row) => shop.GoodContent.GetChild(row).Find("IconBg/BtnBuy_coin").GetComponent<Button>();
 
         Buy(0).onClick.Invoke();
@@ -115,6 +114,11 @@ public class EconomyTests
         Assert.Equal(gems - (int)MysteryShopTemplate.Tem(data.FarmhouseLv.ToString()).value - CookbookTemplate.Tem("5").sellPrice, data.Gem);
         Assert.Empty(data.ShopGoods);
         Assert.True(data.Daily_isGoumaihuowu);
+        // The sold-out shop opens again, empty.
+        shop.BtnClose.onClick.Invoke();
+        UIMgr.GetPanel<UITopSubPanel>().BtnShop.onClick.Invoke();
+        shop = UIMgr.GetPanel<UIShopPanel>();
+        Assert.Equal(0, ActiveRows(shop.GoodContent));
 
         data.ShopFlushCD = 0.1f;
         GameWorld.Run(0.2f);
@@ -133,6 +137,7 @@ public class EconomyTests
         data.RefreshDaliyInfo();
         data.RoomDatas[1].cur_carrierNum = 2;   // second seat bought: achievement 1001 done
         data.Daily_isGoumaihuowu = true;         // bought in the shop: daily task 3 done
+        data.CurTasks.Add("999");                // a saved task that has no template any more
         var panel = UIMgr.OpenPanel<UITaskPanel>();
         Button Get(RectTransform content) => content.GetChild(0).Find("BtnGet").GetComponent<Button>();
 

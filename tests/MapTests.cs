@@ -174,6 +174,12 @@ public class MapTests
         env.farmFull.gameObject.SetActive(false);
         Assert.True(GameWorld.RunUntil(() => data.MyHouse.Count > 0, 65));
         Assert.True(env.farmFull.gameObject.activeSelf);
+
+        // A destroyed map leaves no listener behind.
+        Object.Destroy(Map.gameObject);
+        GameWorld.Run(GameWorld.Frame);
+        var handlers = (Dictionary<int, List<System.Delegate>>)typeof(EventMgr).GetField("s_handlers", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+        Assert.DoesNotContain(handlers.Values.SelectMany(l => l), d => d.Target is Object o && o == null);
     }
 
     [Fact]

@@ -97,9 +97,8 @@ namespace QFramework
                     });
                     BtnOkFree.onClick.AddListener(() =>
                     {
-                        // Only the free claim sets this flag. The gem case has no free listener,
-                        // so a free gem popup pays nothing. Set before the coins arrive, or their
-                        // refresh shows the coin button again at once.
+                        // Only the free coin claim sets this flag. Set before the coins arrive, or
+                        // their refresh shows the coin button again at once.
                         UserDataManager.instance.IsGetFreeSkillReward = true;
                         CoinManager.instance.AddCoin(getCoinNum, true,
                             GetCoinSourceType.videoReward);
@@ -131,6 +130,12 @@ namespace QFramework
                                     feitian();
                                 }
                             });
+                    });
+                    BtnOkFree.onClick.AddListener(() =>
+                    {
+                        CoinManager.instance.AddGem(gem_random, GetGemSourceType.videoReward);
+                        this.CloseSelf();
+                        feitian();
                     });
                     break;
             }

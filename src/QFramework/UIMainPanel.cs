@@ -141,9 +141,6 @@ namespace QFramework
 
 		protected override void OnOpen(IUIData uiData)
 		{
-			// Registered on every open, so reopening the panel adds the FlushTaskRed handler
-			// again.
-			EventMgr.Register<bool>(20, FlushTaskRed);
 			FlushLevelDisplay();
 			
 			BaseSingleton<TaskManager>.instance.CheckRed();
@@ -161,6 +158,7 @@ namespace QFramework
 			EventMgr.Register<int>(38, GuideTriggered);
 			EventMgr.Register<bool>(67, OnShowRed_warehouse);
 			EventMgr.Register<bool>(31, OnFlushCardRed);
+			EventMgr.Register<bool>(20, FlushTaskRed);
 			
 			BtnCounter.onClick.AddListener(() => { UIMgr.OpenPanel<UICounterPanel>(); });
 
@@ -290,10 +288,11 @@ namespace QFramework
 			// * 0.5 = 0.3. At full level it stays at 0.6.
 			ExpSlider.fillAmount = 0.6f * (BaseSingleton<UserDataManager>.instance.IsFullLevel ? 1 : (BaseSingleton<UserDataManager>.instance.TotalExp - curExp) / (float)(curTem.exp - curExp));
 			
-			// Until the free coin reward is taken, each level refresh restarts both cooldowns and
-			// shows the coin button right away.
+			// Until the free coin reward is taken, a level refresh that finds the coin button
+			// hidden restarts both cooldowns and shows it right away.
 			if (BaseSingleton<UserDataManager>.instance.Level >=
-				    BaseSingleton<UserDataManager>.instance.Trigger_type3_levellimit && !BaseSingleton<UserDataManager>.instance.IsGetFreeSkillReward)
+				    BaseSingleton<UserDataManager>.instance.Trigger_type3_levellimit && !BaseSingleton<UserDataManager>.instance.IsGetFreeSkillReward
+				    && !BtnSkill1_addCoin.gameObject.activeSelf)
 			{
 				InitSkill();
 				CreateNewSkill(SkillType.getCoin);
@@ -310,6 +309,13 @@ namespace QFramework
 
 		protected override void OnClose()
 		{
+			EventMgr.Unregister(13, OnCoinChanged);
+			EventMgr.Unregister<int>(38, GuideTriggered);
+			EventMgr.Unregister<bool>(67, OnShowRed_warehouse);
+			EventMgr.Unregister<bool>(31, OnFlushCardRed);
+			EventMgr.Unregister<bool>(20, FlushTaskRed);
+			Timer.DestroyTimer("SkillCD_1");
+			Timer.DestroyTimer("SkillCD_2");
 		}
 		
 		private void FlushTaskRed(bool isRed)

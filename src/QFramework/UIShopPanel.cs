@@ -67,7 +67,7 @@ namespace QFramework
 		{
 			// Rows are reused from existing children by position and are only instantiated when
 			// the list is longer than the pool. Extra rows left over from an earlier, longer list
-			// are not hidden here.
+			// are hidden after the loop.
 			RectTransform content = GoodContent;
 			Transform clone = GoodClone.transform;
 			int index = 0;
@@ -99,10 +99,14 @@ namespace QFramework
 				++index;
 				InitClone(child,item);
 			}
+			for (int i = index; i < content.childCount; i++)
+			{
+				content.GetChild(i).gameObject.SetActiveOptimize(false);
+			}
 
-			// Selecting the first row fills in the description text. This assumes content has at
-			// least one child, so it throws if GoodContent is empty.
-			content.GetChild(0).Find("IconBg").GetComponent<Button>().onClick.Invoke();
+			// Selecting the first row fills in the description text; with no goods it stays empty.
+			if (ShopGoods.Count > 0)
+				content.GetChild(0).Find("IconBg").GetComponent<Button>().onClick.Invoke();
 		} 
 		
 		protected override void RegisterUIEvent()
