@@ -24,7 +24,7 @@ public class AroundEnvironment : MonoBehaviour
         FlushRooms();
         FlushCards();
         EventMgr.Register(24, FlushCards);
-        EventMgr.Register(18, FlushRooms);
+        EventMgr.Register(EventId.FlushRooms, FlushRooms);
         ChefuGO();
 
         // The parked cart shows at start only if the house already holds items. AddFood shows it
@@ -53,7 +53,7 @@ public class AroundEnvironment : MonoBehaviour
     private void OnDestroy()
     {
         EventMgr.Unregister(24, FlushCards);
-        EventMgr.Unregister(18, FlushRooms);
+        EventMgr.Unregister(EventId.FlushRooms, FlushRooms);
         Timer.DestroyTimer("chefu");
     }
 

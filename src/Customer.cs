@@ -54,7 +54,7 @@ public class Customer : Entity
         // Income depends on the dish and the machine config. It is shown as a popup before the
         // coins are added.
         BigDecimal source = BaseSingleton<CardManager>.instance.GetTotalIncome(MyCookbookKey, TargetSeat.MyMachine.MyConfigId);
-        EventMgr.Notify(35, TargetSeat.MyHudTrs, source.GetValue());
+        EventMgr.Notify(EventID.OnShowHudNumber, TargetSeat.MyHudTrs, source.GetValue());
 
         var config = CookbookTemplate.Tem(MyCookbookKey);
         BaseSingleton<UserDataManager>.instance.AddExp(config.exp);

@@ -17,7 +17,7 @@ public class GoToCounter : BehaviourWithMovement
         if (!isArrive)
         {
             //在门口冒泡
-            EventMgr.Notify(63, "Expensivebed1,1", (m_owner as Customer).MyHudTrs, new Action(() =>
+            EventMgr.Notify(EventID.OnCreatHudHint, "Expensivebed1,1", (m_owner as Customer).MyHudTrs, new Action(() =>
              {
                  BaseSingleton<GlobalManager>.instance.EnterHotel(m_owner as Customer);
                  BaseSingleton<UserDataManager>.instance.EnterHotelCD = 20;
@@ -27,7 +27,7 @@ public class GoToCounter : BehaviourWithMovement
                 BaseSingleton<UserDataManager>.instance.Level >= BaseSingleton<UserDataManager>.instance.Trigger_type3_levellimit && BaseSingleton<UserDataManager>.instance.IsOpenGuide)
             {
                 BaseSingleton<UserDataManager>.instance.IsOkGuideStep4 = true;
-                EventMgr.Notify(38, 4);
+                EventMgr.Notify(ConstValue.NOTIFY_GUIDE, 4);
             }
         }
         isArrive = true;

@@ -26,7 +26,7 @@ public class PlayInHotel : BehaviourWithMovement
             BaseSingleton<ItemManager>.instance.AddCookBookChip("16",1,3);
             if (BaseSingleton<UserDataManager>.instance.IsOpenGuide)
             {
-                EventMgr.Notify(38, 5);
+                EventMgr.Notify(ConstValue.NOTIFY_GUIDE, 5);
             }
         }
     }

@@ -45,7 +45,7 @@ public class PlayInRoom : BehaviourWithMovement
             // Zero only on the first waiting frame, so the dish bubble is posted once.
             if (curAngleTime == 0)
             {
-                EventMgr.Notify(63, CookbookTemplate.Tem(((Customer)m_owner).MyCookbookKey).cookbook_icon + ",0", (m_owner as Customer).MyHudTrs, new System.Action(() =>
+                EventMgr.Notify(EventID.OnCreatHudHint, CookbookTemplate.Tem(((Customer)m_owner).MyCookbookKey).cookbook_icon + ",0", (m_owner as Customer).MyHudTrs, new System.Action(() =>
                 {
 
                 }));
@@ -75,7 +75,7 @@ public class PlayInRoom : BehaviourWithMovement
         {
             m_needPlayTime = GlobalTemplate.Tem("eatingtime").goobal_num;
             ((Customer)m_owner).TargetSeat.PlayVfx(true, ((Customer)m_owner).MyCookbookKey);
-            EventMgr.Notify(63, "", (m_owner as Customer).MyHudTrs, new System.Action(() =>
+            EventMgr.Notify(EventID.OnCreatHudHint, "", (m_owner as Customer).MyHudTrs, new System.Action(() =>
             {
 
             }));

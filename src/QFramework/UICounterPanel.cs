@@ -233,7 +233,7 @@ namespace QFramework
 					if (m_curClone != null) {
 						m_curClone.Init(m_curConfig.key, this);
 					}
-					EventMgr.Notify(18);
+					EventMgr.Notify(EventId.FlushRooms);
 					Common.PlaySoundEffect("Common:sound_up");
 					UIMgr.OpenPanel<UILevelUpPanel>(new UILevelUpPanelData{type = LevelUpType.seatStageUp});
 					int stageLv = UserDataManager.instance.RoomDatas[cfgIndex].seatLevels[m_curConfig.index];

@@ -145,7 +145,7 @@ namespace QFramework
 			
 			BaseSingleton<TaskManager>.instance.CheckRed();
 
-			// The collect button starts hidden on each open and is shown only when event 38
+			// The collect button starts hidden on each open and is shown only when NOTIFY_GUIDE
 			// arrives with type 2.
 			BtnYizhan.gameObject.SetActiveOptimize(false);
 			BtnWarehouse.transform.Find("Red").gameObject.SetActiveOptimize(false);
@@ -154,11 +154,11 @@ namespace QFramework
 
 		protected override void RegisterUIEvent()
 		{
-			EventMgr.Register(13, OnCoinChanged);
-			EventMgr.Register<int>(38, GuideTriggered);
-			EventMgr.Register<bool>(67, OnShowRed_warehouse);
-			EventMgr.Register<bool>(31, OnFlushCardRed);
-			EventMgr.Register<bool>(20, FlushTaskRed);
+			EventMgr.Register(ConstValue.NOTIFY_UPDATE_COIN, OnCoinChanged);
+			EventMgr.Register<int>(ConstValue.NOTIFY_GUIDE, GuideTriggered);
+			EventMgr.Register<bool>(ConstValue.NOTIIFY_UPDATE_ITEM_ENOUGH, OnShowRed_warehouse);
+			EventMgr.Register<bool>(ConstValue.NOTIFY_UPDATE_COOKBOOK_RED, OnFlushCardRed);
+			EventMgr.Register<bool>(EventDefine.RedShow_task, FlushTaskRed);
 			
 			BtnCounter.onClick.AddListener(() => { UIMgr.OpenPanel<UICounterPanel>(); });
 
@@ -309,11 +309,11 @@ namespace QFramework
 
 		protected override void OnClose()
 		{
-			EventMgr.Unregister(13, OnCoinChanged);
-			EventMgr.Unregister<int>(38, GuideTriggered);
-			EventMgr.Unregister<bool>(67, OnShowRed_warehouse);
-			EventMgr.Unregister<bool>(31, OnFlushCardRed);
-			EventMgr.Unregister<bool>(20, FlushTaskRed);
+			EventMgr.Unregister(ConstValue.NOTIFY_UPDATE_COIN, OnCoinChanged);
+			EventMgr.Unregister<int>(ConstValue.NOTIFY_GUIDE, GuideTriggered);
+			EventMgr.Unregister<bool>(ConstValue.NOTIIFY_UPDATE_ITEM_ENOUGH, OnShowRed_warehouse);
+			EventMgr.Unregister<bool>(ConstValue.NOTIFY_UPDATE_COOKBOOK_RED, OnFlushCardRed);
+			EventMgr.Unregister<bool>(EventDefine.RedShow_task, FlushTaskRed);
 			Timer.DestroyTimer("SkillCD_1");
 			Timer.DestroyTimer("SkillCD_2");
 		}

@@ -129,10 +129,10 @@ namespace QFramework
 			{
 				if(!GameGate.isDebug) return;
 				
-				// Setting the coin total directly skips CoinManager, so event 13 is raised here to
-				// refresh the level display and other listeners.
+				// Setting the coin total directly skips CoinManager, so NOTIFY_UPDATE_COIN is raised
+				// here to refresh the level display and other listeners.
 				BaseSingleton<UserDataManager>.instance.TotalCoin = new BigDecimal("0");
-				EventMgr.Notify(13);
+				EventMgr.Notify(ConstValue.NOTIFY_UPDATE_COIN);
 			}));
 			
 			BtnGem.onClick.AddListener((() =>
@@ -146,9 +146,10 @@ namespace QFramework
 			{
 				if(!GameGate.isDebug) return;
 				
-				// AddExp is followed by event 13 so the main panel redraws its level and exp bar.
+				// AddExp is followed by NOTIFY_UPDATE_COIN so the main panel redraws its level and exp
+				// bar.
 				BaseSingleton<UserDataManager>.instance.AddExp(100000000000);
-				EventMgr.Notify(13);
+				EventMgr.Notify(ConstValue.NOTIFY_UPDATE_COIN);
 			}));
 			
 			BtnClear.onClick.AddListener((() =>
