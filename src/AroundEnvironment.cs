@@ -29,7 +29,7 @@ public class AroundEnvironment : MonoBehaviour
 
         // The parked cart shows at start only if the house already holds items. AddFood shows it
         // without checking.
-        farmFull.gameObject.SetActive(BaseSingleton<UserDataManager>.instance.MyHouse.Count>0);
+        farmFull.gameObject.SetActive(UserDataManager.instance.MyHouse.Count>0);
     }
 
     /// <summary>
@@ -46,7 +46,7 @@ public class AroundEnvironment : MonoBehaviour
     internal void AddFood()
     {
         farmFull.gameObject.SetActive(true);
-        BaseSingleton<ItemManager>.instance.AddFoodToHouse();
+        ItemManager.instance.AddFoodToHouse();
         
     }
 
@@ -66,7 +66,7 @@ public class AroundEnvironment : MonoBehaviour
         // and Completes[1] follow RoomDatas[2].
         for (int i = 1; i < Incompletes.Length; i++)
         {//从第二个房间开始
-            bool IsComplete = BaseSingleton<UserDataManager>.instance.RoomDatas[i+1].isOpen;
+            bool IsComplete = UserDataManager.instance.RoomDatas[i+1].isOpen;
             ExpandMethod.SetActiveOptimize(Incompletes[i], !IsComplete);
             ExpandMethod.SetActiveOptimize(Completes[i], IsComplete);
         }
@@ -108,10 +108,10 @@ public class AroundEnvironment : MonoBehaviour
 
     void Update()
     {
-        WaiterNumDisplay.text = string.Format("{0}/{1}",BaseSingleton<GlobalManager>.instance.GameMap.WaiterRoom.CurWaiterNum,BaseSingleton<UserDataManager>.instance.GetWaiterNum());
+        WaiterNumDisplay.text = string.Format("{0}/{1}",GlobalManager.instance.GameMap.WaiterRoom.CurWaiterNum,UserDataManager.instance.GetWaiterNum());
         // At most one of the two animations is active. The feitian one takes priority while its CD
         // is above zero.
-        feitianSpine.gameObject.SetActiveOptimize(BaseSingleton<UserDataManager>.instance.FeitianCD>0);
-        yuetuanSpine.gameObject.SetActiveOptimize(BaseSingleton<UserDataManager>.instance.FeitianCD<=0 && BaseSingleton<UserDataManager>.instance.PromotionTimeCD>0);
+        feitianSpine.gameObject.SetActiveOptimize(UserDataManager.instance.FeitianCD>0);
+        yuetuanSpine.gameObject.SetActiveOptimize(UserDataManager.instance.FeitianCD<=0 && UserDataManager.instance.PromotionTimeCD>0);
     }
 }

@@ -53,12 +53,12 @@ public class Customer : Entity
     {
         // Income depends on the dish and the machine config. It is shown as a popup before the
         // coins are added.
-        BigDecimal source = BaseSingleton<CardManager>.instance.GetTotalIncome(MyCookbookKey, TargetSeat.MyMachine.MyConfigId);
+        BigDecimal source = CardManager.instance.GetTotalIncome(MyCookbookKey, TargetSeat.MyMachine.MyConfigId);
         EventMgr.Notify(EventID.OnShowHudNumber, TargetSeat.MyHudTrs, source.GetValue());
 
         var config = CookbookTemplate.Tem(MyCookbookKey);
-        BaseSingleton<UserDataManager>.instance.AddExp(config.exp);
-        BaseSingleton<CoinManager>.instance.AddCoin(source, true, GetCoinSourceType.fromSeat);
+        UserDataManager.instance.AddExp(config.exp);
+        CoinManager.instance.AddCoin(source, true, GetCoinSourceType.fromSeat);
         Entrance.ShowMoneyEffect(this);
     }
     public void EnterRoom(int roomId, Seat targetMachine)
@@ -108,7 +108,7 @@ public class Customer : Entity
         ((CustomerBehaviour)m_customerBehaviour).EnterHotel(path);
         if (targetMachine != null)
         {
-            BaseSingleton<UserDataManager>.instance.RoomDatas[roomId].roomCustomIds[targetMachine.MyMachine.MachineId] = Id;
+            UserDataManager.instance.RoomDatas[roomId].roomCustomIds[targetMachine.MyMachine.MachineId] = Id;
         }
         IsBehaviourStop = false;
     }
@@ -148,7 +148,7 @@ public class Customer : Entity
     private void LateUpdate()
     {
         // During the guide, the camera tracks the customer in line slot 0.
-        if (BaseSingleton<UserDataManager>.instance.IsFollowCameraInGuide && EntranceLineId == 0)
+        if (UserDataManager.instance.IsFollowCameraInGuide && EntranceLineId == 0)
         {
             Camera.main.transform.LookAt(this.transform);
         }

@@ -19,14 +19,14 @@ public class GoToCounter : BehaviourWithMovement
             //在门口冒泡
             EventMgr.Notify(EventID.OnCreatHudHint, "Expensivebed1,1", (m_owner as Customer).MyHudTrs, new Action(() =>
              {
-                 BaseSingleton<GlobalManager>.instance.EnterHotel(m_owner as Customer);
-                 BaseSingleton<UserDataManager>.instance.EnterHotelCD = 20;
+                 GlobalManager.instance.EnterHotel(m_owner as Customer);
+                 UserDataManager.instance.EnterHotelCD = 20;
                  isArrive = false;
              }));
-            if (!BaseSingleton<UserDataManager>.instance.IsOkGuideStep4 &&
-                BaseSingleton<UserDataManager>.instance.Level >= BaseSingleton<UserDataManager>.instance.Trigger_type3_levellimit && BaseSingleton<UserDataManager>.instance.IsOpenGuide)
+            if (!UserDataManager.instance.IsOkGuideStep4 &&
+                UserDataManager.instance.Level >= UserDataManager.instance.Trigger_type3_levellimit && UserDataManager.instance.IsOpenGuide)
             {
-                BaseSingleton<UserDataManager>.instance.IsOkGuideStep4 = true;
+                UserDataManager.instance.IsOkGuideStep4 = true;
                 EventMgr.Notify(ConstValue.NOTIFY_GUIDE, 4);
             }
         }

@@ -55,7 +55,7 @@ public class HudHint : MonoBehaviour
             if (isOnclickHide)
             {
                 Hide();
-                BaseSingleton<UserDataManager>.instance.Daily_isFuwuzhudian = true;
+                UserDataManager.instance.Daily_isFuwuzhudian = true;
                 Common.PlaySoundEffect("Common:sound_button2");
             }
         });

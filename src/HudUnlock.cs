@@ -46,9 +46,9 @@ public class HudUnlock : MonoBehaviour
         {
             // The seat unlocks only if TryUseMoney succeeds. Price and room id are read at click
             // time, but the coin source was fixed in Init.
-            if (BaseSingleton<CoinManager>.instance.TryUseMoney(MontyType.coin, m_needNum, type, UseGemSourceType.shop))
+            if (CoinManager.instance.TryUseMoney(MontyType.coin, m_needNum, type, UseGemSourceType.shop))
             {
-                BaseSingleton<GlobalManager>.instance.UnlockNewSeat(MyRoomId);
+                GlobalManager.instance.UnlockNewSeat(MyRoomId);
             }
 
         });
@@ -68,6 +68,6 @@ public class HudUnlock : MonoBehaviour
         }
 
         // The price is shown black when affordable and red otherwise, rechecked every frame.
-        needNumText.color = BaseSingleton<CoinManager>.instance.IsEnoughToBuy(MontyType.coin, m_needNum) ? Color.black : Color.red;
+        needNumText.color = CoinManager.instance.IsEnoughToBuy(MontyType.coin, m_needNum) ? Color.black : Color.red;
     }
 }

@@ -19,12 +19,12 @@ public class PlayInHotel : BehaviourWithMovement
         m_owner.NoBehaviour();
         // The flag is set before the reward, so the recipe chip is granted only on the first
         // arrival ever. The popup is shown only when the guide is on.
-        if (!BaseSingleton<UserDataManager>.instance.IsOkGuideStep5)
+        if (!UserDataManager.instance.IsOkGuideStep5)
         {
-            BaseSingleton<UserDataManager>.instance.IsOkGuideStep5 = true;
+            UserDataManager.instance.IsOkGuideStep5 = true;
             //获取食谱碎片引导弹窗
-            BaseSingleton<ItemManager>.instance.AddCookBookChip("16",1,3);
-            if (BaseSingleton<UserDataManager>.instance.IsOpenGuide)
+            ItemManager.instance.AddCookBookChip("16",1,3);
+            if (UserDataManager.instance.IsOpenGuide)
             {
                 EventMgr.Notify(ConstValue.NOTIFY_GUIDE, 5);
             }

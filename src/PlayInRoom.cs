@@ -39,7 +39,7 @@ public class PlayInRoom : BehaviourWithMovement
             // A waiter is requested once per visit. ResetData clears MyWaiter.
             if (((Customer)m_owner).MyWaiter == null)
             {
-                ((Customer)m_owner).MyWaiter = BaseSingleton<GlobalManager>.instance.GameMap.WaiterRoom.RegisterWaiter((Customer)m_owner);
+                ((Customer)m_owner).MyWaiter = GlobalManager.instance.GameMap.WaiterRoom.RegisterWaiter((Customer)m_owner);
             }
 
             // Zero only on the first waiting frame, so the dish bubble is posted once.

@@ -173,9 +173,9 @@ public class UserDataManager : BaseSingleton<UserDataManager>
             // open. A level skipped by capping never matches.
             CheckRoomUnlock(Level);
             //  经验达到 Level=n
-            if (Level >= Trigger_type2_levellimit && !BaseSingleton<UserDataManager>.instance.IsOkGuideStep2)
+            if (Level >= Trigger_type2_levellimit && !UserDataManager.instance.IsOkGuideStep2)
             {
-                BaseSingleton<UserDataManager>.instance.IsOkGuideStep2 = true;
+                UserDataManager.instance.IsOkGuideStep2 = true;
                 if (IsOpenGuide) EventMgr.Notify(EventKey.newer_guide, 2);
             }
         }
@@ -276,7 +276,7 @@ public class UserDataManager : BaseSingleton<UserDataManager>
             m_userData.roomDatas = value;
             // Only replacing the whole list refreshes the red dots. Editing rooms in place does
             // not.
-            BaseSingleton<TaskManager>.instance.CheckRed();
+            TaskManager.instance.CheckRed();
         }
     }
     internal int GetWaiterNum()
@@ -378,7 +378,7 @@ public class UserDataManager : BaseSingleton<UserDataManager>
         // game. Every change refreshes the icons and saves.
         get { return m_userData.gem; }
         set {
-            if (value > m_userData.gem && !BaseSingleton<UserDataManager>.instance.IsFirstEnterGame)
+            if (value > m_userData.gem && !UserDataManager.instance.IsFirstEnterGame)
             {
                 Common.PlaySoundEffect("Common:sound_diamonds");
                 EventMgr.Notify(EventKey.Fly_MeshProObjsTo, 2, value - m_userData.gem);
@@ -407,7 +407,7 @@ public class UserDataManager : BaseSingleton<UserDataManager>
             // The level is also written to a separate plain PlayerPrefs key outside the encrypted
             // blob.
             m_userData.level = value;
-            BaseSingleton<TaskManager>.instance.CheckRed();
+            TaskManager.instance.CheckRed();
             PlayerPrefs.SetInt("MT_LEVEL", value);
             SaveUserData();
         }
@@ -586,7 +586,7 @@ public class UserDataManager : BaseSingleton<UserDataManager>
     /// <summary>收入每杯变为2倍</summary>
     public bool IsGetBuff_2xCoin
     {
-        get { return BaseSingleton<UserDataManager>.instance.PromotionTimeCD > 0; }
+        get { return UserDataManager.instance.PromotionTimeCD > 0; }
     }
 
     /// <summary>
@@ -598,7 +598,7 @@ public class UserDataManager : BaseSingleton<UserDataManager>
         set
         {
             m_userData.waiterNumLv = value;
-            BaseSingleton<TaskManager>.instance.CheckRed();
+            TaskManager.instance.CheckRed();
         }
     }
     public bool IsCanGetDailyReward
@@ -635,7 +635,7 @@ public class UserDataManager : BaseSingleton<UserDataManager>
         set
         {
             m_userData.waiterWaitTimeLv = value;
-            BaseSingleton<TaskManager>.instance.CheckRed();
+            TaskManager.instance.CheckRed();
         }
     }
     public int WaiterWaitTimeLvMax
@@ -652,7 +652,7 @@ public class UserDataManager : BaseSingleton<UserDataManager>
         set
         {
             m_userData.farmHouseLv = value;
-            BaseSingleton<TaskManager>.instance.CheckRed();
+            TaskManager.instance.CheckRed();
         }
     }
     public int FarmhouseLvMax
@@ -705,7 +705,7 @@ public class UserDataManager : BaseSingleton<UserDataManager>
         set
         {
             m_userData.myCookbookKeys = value;
-            BaseSingleton<TaskManager>.instance.CheckRed();
+            TaskManager.instance.CheckRed();
         }
     }
 
@@ -716,31 +716,31 @@ public class UserDataManager : BaseSingleton<UserDataManager>
     public bool Daily_isShoucai
     {
         get { return m_userData.daily_isShoucai; }
-        set { m_userData.daily_isShoucai = value; BaseSingleton<TaskManager>.instance.CheckRed(); }
+        set { m_userData.daily_isShoucai = value; TaskManager.instance.CheckRed(); }
     }
     public bool Daily_isGoumaihuowu {
         get { return m_userData.daily_isGoumaihuowu; }
-        set { m_userData.daily_isGoumaihuowu = value; BaseSingleton<TaskManager>.instance.CheckRed(); }
+        set { m_userData.daily_isGoumaihuowu = value; TaskManager.instance.CheckRed(); }
     }
     public bool Daily_isFuwuzhudian {
         get { return m_userData.daily_isFuwuzhudian; }
-        set { m_userData.daily_isFuwuzhudian = value; BaseSingleton<TaskManager>.instance.CheckRed(); }
+        set { m_userData.daily_isFuwuzhudian = value; TaskManager.instance.CheckRed(); }
     }
     public bool Daily_isCuxiao {
         get { return m_userData.daily_isCuxiao; }
-        set { m_userData.daily_isCuxiao = value; BaseSingleton<TaskManager>.instance.CheckRed(); }
+        set { m_userData.daily_isCuxiao = value; TaskManager.instance.CheckRed(); }
     }
     public bool Daily_isShengjizuowei {
         get { return m_userData.daily_isShengjizuowei; }
-        set { m_userData.daily_isShengjizuowei = value; BaseSingleton<TaskManager>.instance.CheckRed(); }
+        set { m_userData.daily_isShengjizuowei = value; TaskManager.instance.CheckRed(); }
     }
     public bool Daily_isShengjikefang {
         get { return m_userData.daily_isShengjikefang; }
-        set { m_userData.daily_isShengjikefang = value; BaseSingleton<TaskManager>.instance.CheckRed(); }
+        set { m_userData.daily_isShengjikefang = value; TaskManager.instance.CheckRed(); }
     }
     public bool Daily_isShengjihouchu {
         get { return m_userData.daily_isShengjihouchu; }
-        set { m_userData.daily_isShengjihouchu = value; BaseSingleton<TaskManager>.instance.CheckRed();}
+        set { m_userData.daily_isShengjihouchu = value; TaskManager.instance.CheckRed();}
     }
     public int Daily_exp
     {
@@ -867,7 +867,7 @@ public class UserDataManager : BaseSingleton<UserDataManager>
     public bool IsEnoughToMergeCookbook(string key)
     {
         CookbookTemplate temp = CookbookTemplate.Tem(key);
-        return  BaseSingleton<ItemManager>.instance.GetNum_CookBookChip(temp.chipItemId) >= temp.chipNeedNum;
+        return  ItemManager.instance.GetNum_CookBookChip(temp.chipItemId) >= temp.chipNeedNum;
     }
 
     public float GetlineCount(bool isNextOne = false)
@@ -1082,7 +1082,7 @@ public class UserDataManager : BaseSingleton<UserDataManager>
             Daily_isShengjihouchu = false;
             Daily_exp = 0;
             Daily_gots = null;
-            BaseSingleton<TaskManager>.instance.ResetDailyTasks();
+            TaskManager.instance.ResetDailyTasks();
         }
     }
 }

@@ -14,9 +14,9 @@ public class WaiterGoBack : BehaviourWithMovement
     protected override void ArriveIn()
     {
         m_owner.NoBehaviour();
-        GameCommon.ShowSkeletonAnimation(BaseSingleton<GlobalManager>.instance.GameMap.m_environment.Men_xiaoer, "open", false);
+        GameCommon.ShowSkeletonAnimation(GlobalManager.instance.GameMap.m_environment.Men_xiaoer, "open", false);
         Object.Destroy(m_owner.gameObject);
-        BaseSingleton<GlobalManager>.instance.GameMap.WaiterRoom.SubCurWaiterNum();
+        GlobalManager.instance.GameMap.WaiterRoom.SubCurWaiterNum();
     }
 
     protected override void PlayMovingActionType()

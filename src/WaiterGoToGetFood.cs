@@ -22,7 +22,7 @@ public class WaiterGoToGetFood : BehaviourWithMovement
         {
             // The kitchen level overrides the default of 5 s. Read on the first frame at the
             // kitchen along with the progress HUD.
-            m_getWaitingTime = KitchenTemplate.Tem(BaseSingleton<UserDataManager>.instance.WaiterWaitTimeLv.ToString()).kitchen_speed;
+            m_getWaitingTime = KitchenTemplate.Tem(UserDataManager.instance.WaiterWaitTimeLv.ToString()).kitchen_speed;
             EventMgr.Notify(EventID.OnCreatHudSchedule, ((Waiter)m_owner).MyHudTrs, m_getWaitingTime, ((Waiter)m_owner).TargetCustomer.MyCookbookKey);
         }
 

@@ -15,12 +15,12 @@ public class WaiterRoom : MonoBehaviour
     /// </summary>
     public Waiter RegisterWaiter(Customer owner)
     {
-        if (CurWaiterNum >= BaseSingleton<UserDataManager>.instance.GetWaiterNum())
+        if (CurWaiterNum >= UserDataManager.instance.GetWaiterNum())
         {
             return null;
         }
         var itemKey = owner.MyCookbookKey;
-        if (!BaseSingleton<ItemManager>.instance.UsedItemIfEnough(itemKey))
+        if (!ItemManager.instance.UsedItemIfEnough(itemKey))
         {
             return null;
         }

@@ -59,7 +59,7 @@ namespace QFramework
             m_myPanel = myPanel;
             var config = CookbookTemplate.Tem(m_configKey);
             m_config = config;
-            bool had = BaseSingleton<UserDataManager>.instance.IsHaveInCookbookKeys(key);
+            bool had = UserDataManager.instance.IsHaveInCookbookKeys(key);
             Icon.sprite = UGUITool.LoadSprite($"sprites/{config.cookbook_icon}");
             Icon.SetNativeSize();
             Text_Name.text = Localization.Get(config.cookbook_name.ToString());
@@ -67,10 +67,10 @@ namespace QFramework
             got.gameObject.SetActiveOptimize(!had);
 
             Text_Num.gameObject.SetActiveOptimize(!had);
-            Text_Num.text = $"{BaseSingleton<ItemManager>.instance.GetNum_CookBookChip(config.chipItemId)}/{config.chipNeedNum}";
+            Text_Num.text = $"{ItemManager.instance.GetNum_CookBookChip(config.chipItemId)}/{config.chipNeedNum}";
             // Red dot marks an unowned recipe that can be unlocked now.
-            Red.gameObject.SetActive(BaseSingleton<ItemManager>.instance.GetNum_CookBookChip(config.chipItemId) >= config.chipNeedNum && !had);
-            string nameById = BaseSingleton<GlobalManager>.instance.GetQualityNameById(config.cookbook_type);
+            Red.gameObject.SetActive(ItemManager.instance.GetNum_CookBookChip(config.chipItemId) >= config.chipNeedNum && !had);
+            string nameById = GlobalManager.instance.GetQualityNameById(config.cookbook_type);
             if (nameById.IsNotNullAndEmpty())
             {
                 Text_Quality.transform.parent.gameObject.SetActive(true);

@@ -49,11 +49,11 @@ namespace QFramework
             {
                 m_curClone = clone;
             }
-            bool had = BaseSingleton<UserDataManager>.instance.IsHaveInCookbookKeys(config.key);
+            bool had = UserDataManager.instance.IsHaveInCookbookKeys(config.key);
             // Inserts a line break into the localized name at index 1 to fit the header.
             Text_Name.text = GameCommon.InsertFormat(Localization.Get(config.cookbook_name.ToString()), 1, "\n");
             Text_Des.text = GetDesText(config);
-            string nameById = BaseSingleton<GlobalManager>.instance.GetQualityNameById(config.cookbook_type);
+            string nameById = GlobalManager.instance.GetQualityNameById(config.cookbook_type);
             if (nameById.IsNotNullAndEmpty())
             {
                 Text_Quality.transform.parent.gameObject.SetActive(true);
@@ -67,11 +67,11 @@ namespace QFramework
             Icon.SetNativeSize();
             // Fragment count and unlock button only matter while the recipe is not owned.
             Text_Num.gameObject.SetActiveOptimize(!had);
-            Text_Num.text = $"{BaseSingleton<ItemManager>.instance.GetNum_CookBookChip(config.chipItemId)}/{config.chipNeedNum}";
+            Text_Num.text = $"{ItemManager.instance.GetNum_CookBookChip(config.chipItemId)}/{config.chipNeedNum}";
 
             // Unlock shows only when unowned and held fragments reach the need, e.g. 5/5 yes, 4/5
             // no.
-            BtnOpen.gameObject.SetActiveOptimize(!had && BaseSingleton<ItemManager>.instance.GetNum_CookBookChip(config.chipItemId) >= config.chipNeedNum);
+            BtnOpen.gameObject.SetActiveOptimize(!had && ItemManager.instance.GetNum_CookBookChip(config.chipItemId) >= config.chipNeedNum);
             FlushBtns(config);
         }
 
@@ -111,7 +111,7 @@ namespace QFramework
 
         protected override void OnOpen(IUIData uiData)
         {
-            MagicTavernHelper.Track("menu", 1, "", BaseSingleton<UserDataManager>.instance.CumulativeTime, "", "");
+            MagicTavernHelper.Track("menu", 1, "", UserDataManager.instance.CumulativeTime, "", "");
             var content = Content;
             var tf = Clone.transform;
             int count = 0;
@@ -121,8 +121,8 @@ namespace QFramework
             // descending order.
             configs.Sort((a, b) =>
             {
-                int numA = (BaseSingleton<UserDataManager>.instance.IsHaveInCookbookKeys(a.key)) ? 1000 : 1 + BaseSingleton<ItemManager>.instance.GetNum_CookBookChip(a.chipItemId);
-                int numB = (BaseSingleton<UserDataManager>.instance.IsHaveInCookbookKeys(b.key)) ? 1000 : 1 + BaseSingleton<ItemManager>.instance.GetNum_CookBookChip(b.chipItemId);
+                int numA = (UserDataManager.instance.IsHaveInCookbookKeys(a.key)) ? 1000 : 1 + ItemManager.instance.GetNum_CookBookChip(a.chipItemId);
+                int numB = (UserDataManager.instance.IsHaveInCookbookKeys(b.key)) ? 1000 : 1 + ItemManager.instance.GetNum_CookBookChip(b.chipItemId);
                 return -numA.CompareTo(numB);
             });
             for (int i = 0; i < configs.Count; i++)
@@ -179,14 +179,14 @@ namespace QFramework
             
             // Records ownership before refreshing, so the row and the detail area redraw as owned.
             BtnOpen.onClick.AddListener(() =>  {
-                BaseSingleton<UserDataManager>.instance.MyCookbookKeys.Add(m_curConfig.key);
+                UserDataManager.instance.MyCookbookKeys.Add(m_curConfig.key);
                 UIMgr.OpenPanel<UIGetCookbookPanel>(new UIGetCookbookPanelData() { cookbookKey = m_curConfig.key });
                 if (m_curClone != null)
                 {
                     m_curClone.Init();
                     FlushTop(m_curConfig, m_curClone);
                 }
-                BaseSingleton<ItemManager>.instance.CheckRedCookBook();
+                ItemManager.instance.CheckRedCookBook();
             });  
             
         }
@@ -215,17 +215,17 @@ namespace QFramework
         /// </summary>
         private void OnDestroy()
         {
-			List<Item> itemList = BaseSingleton<UserDataManager>.instance.MyChips;
+			List<Item> itemList = UserDataManager.instance.MyChips;
 			int count = 0;
 			foreach (var item in itemList)
 			{
-                if (BaseSingleton<UserDataManager>.instance.IsHaveInCookbookKeys(BaseSingleton<ItemManager>.instance.GetCookbookIdByChipId(item.Id)) == false)
+                if (UserDataManager.instance.IsHaveInCookbookKeys(ItemManager.instance.GetCookbookIdByChipId(item.Id)) == false)
                 {
                     count += item.Num;
                 }
             }
 
-            MagicTavernHelper.Track("menu", 3, "", BaseSingleton<UserDataManager>.instance.CumulativeTime, BaseSingleton<UserDataManager>.instance.MyCookbookKeys.Count, count);
+            MagicTavernHelper.Track("menu", 3, "", UserDataManager.instance.CumulativeTime, UserDataManager.instance.MyCookbookKeys.Count, count);
         }
     }
 }

@@ -143,7 +143,7 @@ namespace QFramework
 		{
 			FlushLevelDisplay();
 			
-			BaseSingleton<TaskManager>.instance.CheckRed();
+			TaskManager.instance.CheckRed();
 
 			// The collect button starts hidden on each open and is shown only when NOTIFY_GUIDE
 			// arrives with type 2.
@@ -178,7 +178,7 @@ namespace QFramework
 			{
 				UIMgr.OpenPanel<UIPromotionPanel>(new UIPromotionPanelData
 				{
-					isFree = !BaseSingleton<UserDataManager>.instance.IsOkGuideStep1,
+					isFree = !UserDataManager.instance.IsOkGuideStep1,
 				});
 			});
 
@@ -190,7 +190,7 @@ namespace QFramework
 				UIMgr.OpenPanel<UIInvestorPanel>(new UIInvestorPanelData
 				{
 					type = SkillType.getCoin,
-					isFree = !BaseSingleton<UserDataManager>.instance.IsGetFreeSkillReward,
+					isFree = !UserDataManager.instance.IsGetFreeSkillReward,
 				});
 			});
 			
@@ -215,7 +215,7 @@ namespace QFramework
 				data.items = new System.Collections.Generic.List<Item>();
 				// The stored items are copied into a new list before MyHouse is cleared, so the
 				// reward panel keeps its own list.
-				BaseSingleton<UserDataManager>.instance.MyHouse.ForEach(temp =>
+				UserDataManager.instance.MyHouse.ForEach(temp =>
 				{
 					data.items.Add(temp);
 				});
@@ -226,9 +226,9 @@ namespace QFramework
 					
 					// The daily flag, the farm-full marker and the stored items change only when
 					// something was collected; an empty store shows a tip instead.
-					BaseSingleton<UserDataManager>.instance.Daily_isShoucai = true;
-					BaseSingleton<GlobalManager>.instance.GameMap.m_environment.farmFull.gameObject.SetActiveOptimize(false);
-					BaseSingleton<UserDataManager>.instance.MyHouse.Clear();
+					UserDataManager.instance.Daily_isShoucai = true;
+					GlobalManager.instance.GameMap.m_environment.farmFull.gameObject.SetActiveOptimize(false);
+					UserDataManager.instance.MyHouse.Clear();
 				}
 				else
 				{
@@ -273,25 +273,25 @@ namespace QFramework
 		private void FlushLevelDisplay()
 		{
 			// At full level the label shows "MAX" instead of the number.
-			Text_level.text = BaseSingleton<UserDataManager>.instance.IsFullLevel ? "MAX" : BaseSingleton<UserDataManager>.instance.Level.ToString();
+			Text_level.text = UserDataManager.instance.IsFullLevel ? "MAX" : UserDataManager.instance.Level.ToString();
 
-			ExpTemplate curTem = ExpTemplate.Tem(BaseSingleton<UserDataManager>.instance.Level.ToString());
+			ExpTemplate curTem = ExpTemplate.Tem(UserDataManager.instance.Level.ToString());
 			// A level with no exp entry leaves the bar and the skill buttons as they are.
 			if (curTem == null)
 				return;
 			
 			// The exp entry for a level is the total needed to reach the next level, so the
 			// previous level's entry is where this level starts. Level 1 starts at 0.
-			int curExp = BaseSingleton<UserDataManager>.instance.Level == 1 ? 0 : ExpTemplate.Tem((BaseSingleton<UserDataManager>.instance.Level-1).ToString()).exp;
+			int curExp = UserDataManager.instance.Level == 1 ? 0 : ExpTemplate.Tem((UserDataManager.instance.Level-1).ToString()).exp;
 			
 			// The bar fills at most 60%. For example, start 100, target 300 and total 200 give 0.6
 			// * 0.5 = 0.3. At full level it stays at 0.6.
-			ExpSlider.fillAmount = 0.6f * (BaseSingleton<UserDataManager>.instance.IsFullLevel ? 1 : (BaseSingleton<UserDataManager>.instance.TotalExp - curExp) / (float)(curTem.exp - curExp));
+			ExpSlider.fillAmount = 0.6f * (UserDataManager.instance.IsFullLevel ? 1 : (UserDataManager.instance.TotalExp - curExp) / (float)(curTem.exp - curExp));
 			
 			// Until the free coin reward is taken, a level refresh that finds the coin button
 			// hidden restarts both cooldowns and shows it right away.
-			if (BaseSingleton<UserDataManager>.instance.Level >=
-				    BaseSingleton<UserDataManager>.instance.Trigger_type3_levellimit && !BaseSingleton<UserDataManager>.instance.IsGetFreeSkillReward
+			if (UserDataManager.instance.Level >=
+				    UserDataManager.instance.Trigger_type3_levellimit && !UserDataManager.instance.IsGetFreeSkillReward
 				    && !BtnSkill1_addCoin.gameObject.activeSelf)
 			{
 				InitSkill();
@@ -329,8 +329,8 @@ namespace QFramework
 			BtnSkill2_addGem.gameObject.SetActiveOptimize(false);
 
 			// Below the unlock level both skill buttons stay hidden and no cooldown timer runs.
-			if (BaseSingleton<UserDataManager>.instance.Level >=
-				BaseSingleton<UserDataManager>.instance.Trigger_type3_levellimit)
+			if (UserDataManager.instance.Level >=
+				UserDataManager.instance.Trigger_type3_levellimit)
 			{
 				// Old timers with these names are destroyed first, so calling this again restarts
 				// the cooldowns instead of adding duplicates.

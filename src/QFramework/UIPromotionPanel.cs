@@ -59,7 +59,7 @@ namespace QFramework
 		{
 			// The bar shows the remaining promotion time as a fraction of the one-hour cap, for
 			// example 1800 of 3600 gives 0.5.
-			LevelSlider.fillAmount = BaseSingleton<UserDataManager>.instance.PromotionTimeCD / maxTime;
+			LevelSlider.fillAmount = UserDataManager.instance.PromotionTimeCD / maxTime;
 			
 			BtnOkFree.gameObject.SetActive(mData.isFree);
 			BtnOkAD.gameObject.SetActive(!mData.isFree);
@@ -93,7 +93,7 @@ namespace QFramework
 			{
 				SucCallback();
 				// The free gong is guide step 1; once struck, the panel offers the ad version.
-				BaseSingleton<UserDataManager>.instance.IsOkGuideStep1 = true;
+				UserDataManager.instance.IsOkGuideStep1 = true;
 				
 				// After the free use the buttons swap to the ad version, although the panel closes
 				// right after.
@@ -107,13 +107,13 @@ namespace QFramework
 		{
 			// Each success adds the configured time, capped at maxTime. For example, 3000 plus 900
 			// is clamped to 3600.
-			BaseSingleton<UserDataManager>.instance.PromotionTimeCD += GlobalTemplate.Tem("investor_time").goobal_num;
-			if (BaseSingleton<UserDataManager>.instance.PromotionTimeCD >= maxTime)
+			UserDataManager.instance.PromotionTimeCD += GlobalTemplate.Tem("investor_time").goobal_num;
+			if (UserDataManager.instance.PromotionTimeCD >= maxTime)
 			{
-				BaseSingleton<UserDataManager>.instance.PromotionTimeCD = maxTime;
+				UserDataManager.instance.PromotionTimeCD = maxTime;
 			}
 
-			BaseSingleton<UserDataManager>.instance.Daily_isCuxiao = true;
+			UserDataManager.instance.Daily_isCuxiao = true;
 			
 			Common.PlaySoundEffect("Common:sound_gong");
 		}
@@ -123,8 +123,8 @@ namespace QFramework
 		/// </summary>
 		private void Update()
 		{
-			LevelSlider.fillAmount = BaseSingleton<UserDataManager>.instance.PromotionTimeCD / maxTime;
-			Text_cur.text = GameCommon.TransTimeSecondIntToString((int)BaseSingleton<UserDataManager>.instance.PromotionTimeCD,false);
+			LevelSlider.fillAmount = UserDataManager.instance.PromotionTimeCD / maxTime;
+			Text_cur.text = GameCommon.TransTimeSecondIntToString((int)UserDataManager.instance.PromotionTimeCD,false);
 		}
 
 		protected override void OnShow()

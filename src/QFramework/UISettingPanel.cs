@@ -131,7 +131,7 @@ namespace QFramework
 				
 				// Setting the coin total directly skips CoinManager, so NOTIFY_UPDATE_COIN is raised
 				// here to refresh the level display and other listeners.
-				BaseSingleton<UserDataManager>.instance.TotalCoin = new BigDecimal("0");
+				UserDataManager.instance.TotalCoin = new BigDecimal("0");
 				EventMgr.Notify(ConstValue.NOTIFY_UPDATE_COIN);
 			}));
 			
@@ -148,7 +148,7 @@ namespace QFramework
 				
 				// AddExp is followed by NOTIFY_UPDATE_COIN so the main panel redraws its level and exp
 				// bar.
-				BaseSingleton<UserDataManager>.instance.AddExp(100000000000);
+				UserDataManager.instance.AddExp(100000000000);
 				EventMgr.Notify(ConstValue.NOTIFY_UPDATE_COIN);
 			}));
 			
@@ -156,7 +156,7 @@ namespace QFramework
 			{
 				if(!GameGate.isDebug) return;
 				
-				BaseSingleton<UserDataManager>.instance.ClearData();
+				UserDataManager.instance.ClearData();
 			}));
 
 			BtnClose.onClick.AddListener((() =>
