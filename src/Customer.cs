@@ -61,14 +61,14 @@ public class Customer : Entity
         CoinManager.instance.AddCoin(source, true, GetCoinSourceType.fromSeat);
         Entrance.ShowMoneyEffect(this);
     }
-    public void EnterRoom(int roomId, Seat targetMachine)
+    public void EnterRoom(int roomId, Seat targetSeat)
     {
         this.RoomId = roomId;
-        this.TargetSeat = targetMachine;
+        this.TargetSeat = targetSeat;
         // Claims the seat before the path is built.
-        targetMachine.EnterCustomer(this);
+        targetSeat.EnterCustomer(this);
 
-        List<Vector3> path = WayPointManager.GetWay_Door2Room(roomId, targetMachine);
+        List<Vector3> path = WayPointManager.GetWay_Door2Room(roomId, targetSeat);
 
         ((CustomerBehaviour)m_customerBehaviour).EnterRoom(path);
         IsBehaviourStop = false;
@@ -94,21 +94,21 @@ public class Customer : Entity
         ((CustomerBehaviour)m_customerBehaviour).GoToCounter(path);
         IsBehaviourStop = false;
     }
-    public void EnterHotel(int roomId, Seat targetMachine)
+    public void EnterHotel(int roomId, Seat targetSeat)
     {
         this.RoomId = roomId;
 
         // A null seat is allowed. The customer still walks, and no id is stored in room data.
-        if (targetMachine != null)
+        if (targetSeat != null)
         {
-            this.TargetSeat = targetMachine;
-            targetMachine.EnterCustomer(this);
+            this.TargetSeat = targetSeat;
+            targetSeat.EnterCustomer(this);
         }
-        List<Vector3> path = WayPointManager.GetWay_Door2Room(roomId, targetMachine);
+        List<Vector3> path = WayPointManager.GetWay_Door2Room(roomId, targetSeat);
         ((CustomerBehaviour)m_customerBehaviour).EnterHotel(path);
-        if (targetMachine != null)
+        if (targetSeat != null)
         {
-            UserDataManager.instance.RoomDatas[roomId].roomCustomIds[targetMachine.MyMachine.MachineId] = Id;
+            UserDataManager.instance.RoomDatas[roomId].roomCustomIds[targetSeat.MyMachine.MachineId] = Id;
         }
         IsBehaviourStop = false;
     }

@@ -398,42 +398,42 @@ public class ItemManager : BaseSingleton<ItemManager>
         //商店固定有8个商品
         for (int i = 0; i < 8; i++)
         {
-            float weapon1 = GlobalTemplate.Tem(new object[] { "mythshop_material_weight" }).goobal_num;
-            float weapon2 = GlobalTemplate.Tem(new object[] { "mythshop_cookbook_weight" }).goobal_num;
+            float materialWeight = GlobalTemplate.Tem(new object[] { "mythshop_material_weight" }).goobal_num;
+            float cookbookWeight = GlobalTemplate.Tem(new object[] { "mythshop_cookbook_weight" }).goobal_num;
             // The "<=" boundary goes to the ingredient branch, so if both weights are 0 every slot
             // is an ingredient.
-            if (Random.Range(0f, weapon1 + weapon2) <= weapon1)
+            if (Random.Range(0f, materialWeight + cookbookWeight) <= materialWeight)
             {
                 //神秘商店
                 int level = UserDataManager.instance.FarmhouseLv;//农场等级
 
-                MysteryShopTemplate farmData = MysteryShopTemplate.Tem(new object[] { level.ToString() });//找到该等级数据
+                MysteryShopTemplate shopData = MysteryShopTemplate.Tem(new object[] { level.ToString() });//找到该等级数据
 
                 List<int> list = new List<int>();
-                list.Add(farmData.itemNum_4);
-                list.Add(farmData.itemNum_5);
-                list.Add(farmData.itemNum_6);
-                list.Add(farmData.itemNum_7);
-                list.Add(farmData.itemNum_8);
-                list.Add(farmData.itemNum_9);
-                list.Add(farmData.itemNum_10);
+                list.Add(shopData.itemNum_4);
+                list.Add(shopData.itemNum_5);
+                list.Add(shopData.itemNum_6);
+                list.Add(shopData.itemNum_7);
+                list.Add(shopData.itemNum_8);
+                list.Add(shopData.itemNum_9);
+                list.Add(shopData.itemNum_10);
 
                 int rand = 0;
-                int index = 0;
+                int num = 0;
                 // The loop repeats until it draws an ingredient with a non-zero count. If all
                 // seven counts are zero for the farmhouse level, it never ends.
-                while (index == 0)
+                while (num == 0)
                 {
                     //随机商品类型(黄豆到牛奶)
                     rand = Random.Range(0, list.Count);
                     //商品数量
-                    index = list[rand];
+                    num = list[rand];
                 }
                 Item data = new Item();
                 // List position 0 to 6 maps to item IDs 4 to 10.
                 data.Id = (rand + 4).ToString(); //食材ID圈定范围是4到10
 
-                data.Num = index;
+                data.Num = num;
 
                 UserDataManager.instance.ShopGoods.Add(data);
             }

@@ -87,8 +87,8 @@ public class Machine : MonoBehaviour
             var customId = UserDataManager.instance.RoomDatas[MyMachineRoom.RoomId].roomCustomIds[machineId];
             if (!string.IsNullOrEmpty(customId))
             {
-                var tsm = MySeats[0];
-                Customer customer = GlobalManager.instance.GameMap.m_entrance.CreateCustomer(customId, EasyMath.TurnVector3For2DGame(tsm.MyCustomTrs.position));
+                var seat = MySeats[0];
+                Customer customer = GlobalManager.instance.GameMap.m_entrance.CreateCustomer(customId, EasyMath.TurnVector3For2DGame(seat.MyCustomTrs.position));
                 if (customer != null)
                 {
                     MySeats[0].EnterCustomer(customer);
@@ -140,37 +140,37 @@ public class Machine : MonoBehaviour
     /// </summary>
     internal void FlushStage(int stage)
     {
-        var tramSkin = Model.GetChild(0);
+        var model = Model.GetChild(0);
 
         if (MyMachineRoom.RoomId == 1 || MyMachineRoom.RoomId == 2)
         {
             //改皮肤
             var config = CarrierPromotionTemplate.Tem(MyMachineRoom.RoomId.ToString());
-            var sufex = tramSkin.Find("mark_zuozi");
-            if (sufex != null)
+            var table = model.Find("mark_zuozi");
+            if (table != null)
             {
                 // carrier_pic holds the table sprite prefix then the chair prefix. With a prefix
                 // of "table_" at stage 2 the sprite is "sprites/table_2".
                 var sprite = $"sprites/{GameCommon.StringToList_comma(config.carrier_pic)[0]}{stage}";
-                sufex.gameObject.SetSpriteRender(sprite);
+                table.gameObject.SetSpriteRender(sprite);
             }
 
             for (int i = 1; i <= 4; i++)
             {
-                var sufex1 = tramSkin.Find($"mark_yizi_{i}");
-                if (sufex1 != null)
+                var chair = model.Find($"mark_yizi_{i}");
+                if (chair != null)
                 {
                     var sprite = $"sprites/{GameCommon.StringToList_comma(config.carrier_pic)[1]}{stage}";
-                    sufex1.gameObject.SetSpriteRender(sprite);
+                    chair.gameObject.SetSpriteRender(sprite);
                 }
             }
         }
         else
         {
             //加特效
-            tramSkin.Find("stage2").gameObject.SetActiveOptimize(stage >= 2);
-            tramSkin.Find("stage3").gameObject.SetActiveOptimize(stage >= 3);
-            tramSkin.Find("stage4").gameObject.SetActiveOptimize(stage >= 4);
+            model.Find("stage2").gameObject.SetActiveOptimize(stage >= 2);
+            model.Find("stage3").gameObject.SetActiveOptimize(stage >= 3);
+            model.Find("stage4").gameObject.SetActiveOptimize(stage >= 4);
         }
     }
 

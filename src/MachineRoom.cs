@@ -31,7 +31,7 @@ public class MachineRoom : MonoBehaviour
         m_gameMap = gameMap;
         RoomId = roomId;
         machines = new List<Machine>();
-        // machines is recreated here, so Init must run before any FindFreeMachine call.
+        // machines is recreated here, so Init must run before any FindFreeSeat call.
         FlushRoom();
     }
 
@@ -110,10 +110,10 @@ public class MachineRoom : MonoBehaviour
             GetPosInfo(i, out Vector3 v1, out Vector3 v2);
             modelroot.transform.localPosition = v1;
             modelroot.transform.localEulerAngles = v2;
-            var tram = modelroot.GetComponent<Machine>();
-            tram.ChangeModel(modelGO, Vector3.zero, Vector3.zero);
-            tram.Init(this, i);
-            machines.Add(tram);
+            var machine = modelroot.GetComponent<Machine>();
+            machine.ChangeModel(modelGO, Vector3.zero, Vector3.zero);
+            machine.Init(this, i);
+            machines.Add(machine);
         }
         else
             Debug.Log("不对劲");
@@ -135,10 +135,10 @@ public class MachineRoom : MonoBehaviour
     /// 检测该房间是否已满
     /// </summary>
     /// <returns></returns>
-    public bool CheckRoom_IsNotFull(out Seat machine)
+    public bool CheckRoom_IsNotFull(out Seat seat)
     {
-        machine = FindFreeMachine();
-        if (machine == null)
+        seat = FindFreeSeat();
+        if (seat == null)
         {
             return false;
         }
@@ -150,7 +150,7 @@ public class MachineRoom : MonoBehaviour
     /// 找到空闲的椅子
     /// </summary>
     /// <returns></returns>
-    private Seat FindFreeMachine()
+    private Seat FindFreeSeat()
     {
         // Returns a seat from the first open machine with a free seat; null means the room is
         // full.

@@ -73,19 +73,19 @@ public class UserDataManager : BaseSingleton<UserDataManager>
     private void LoadData()
     {
         // An empty string means no save yet, and the defaults set in Start remain.
-        string obj = PlayerPrefs.GetString(key_userData);
-        if (!string.IsNullOrEmpty( obj))
+        string saved = PlayerPrefs.GetString(key_userData);
+        if (!string.IsNullOrEmpty( saved))
         {
-            string bj = obj;
+            string json = saved;
             try
             {
                 //  加密
                 if (PlayerPrefs.GetInt("encrypted") == 1)
                 {
-                    bj = CryptUtils.Decrypt(obj, "<TRIPLEDES_KEY>", "<TRIPLEDES_IV>", CryptUtils.EncryptType.C);
+                    json = CryptUtils.Decrypt(saved, "<TRIPLEDES_KEY>", "<TRIPLEDES_IV>", CryptUtils.EncryptType.C);
                 }
 
-                m_userData = JsonMapper.ToObject<UserData>(bj);
+                m_userData = JsonMapper.ToObject<UserData>(json);
             }
             catch (Exception e)
             {

@@ -89,12 +89,12 @@ namespace QFramework
 			{
 				// The overlay marks seats that are still locked; facilities never show it.
 				rawImage.gameObject.SetActiveOptimize(!CardManager.instance.IsUnlockByConfig(config));
-				int tempInt = int.Parse(m_configKey) / 100;
-				int temp = UserDataManager.instance.RoomDatas[tempInt].seatStages[config.index];
+				int roomId = int.Parse(m_configKey) / 100;
+				int stage = UserDataManager.instance.RoomDatas[roomId].seatStages[config.index];
 				//根据品质去更新 Icon 图标
-				var collect = CarrierPromotionTemplate.Tem(tempInt.ToString()).carrier_icon.StringToList_comma();
-				string sign = (temp <= 0) ? collect[0] : collect[temp - 1];
-				Icon.sprite = UGUIAtlas.GetSprite(UGUIAtlas.AtlasType.Game2, sign);
+				var icons = CarrierPromotionTemplate.Tem(roomId.ToString()).carrier_icon.StringToList_comma();
+				string icon = (stage <= 0) ? icons[0] : icons[stage - 1];
+				Icon.sprite = UGUIAtlas.GetSprite(UGUIAtlas.AtlasType.Game2, icon);
 				Icon.SetNativeSize();
 			}
 

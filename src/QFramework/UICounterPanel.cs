@@ -317,12 +317,12 @@ namespace QFramework
 				m_curClone = clone;
 			}
 
-			int tempType = int.Parse(config.key) / 100;
+			int category = int.Parse(config.key) / 100;
 			int levelValue = 0;
 			bool isMaxLevel = false;
 			// Facilities (5xx) have their own level counters and only a level-up button; no unlock
 			// or quality step applies to them.
-			if (tempType == 5)
+			if (category == 5)
 			{
 				if (config.key == "500")
 				{
@@ -362,16 +362,16 @@ namespace QFramework
 			}
 			else
 			{
-				levelValue = UserDataManager.instance.RoomDatas[tempType].seatLevels[config.index];
+				levelValue = UserDataManager.instance.RoomDatas[category].seatLevels[config.index];
 				Text_Des.text = string.Format(Localization.Get(config.carrierdes.ToString()), CardManager.instance.GetSeatAddition(config) * 100);
-				int temp = UserDataManager.instance.RoomDatas[tempType].seatStages[config.index];
-				var collect = CarrierPromotionTemplate.Tem(tempType.ToString()).carrier_icon.StringToList_comma();
+				int stage = UserDataManager.instance.RoomDatas[category].seatStages[config.index];
+				var icons = CarrierPromotionTemplate.Tem(category.ToString()).carrier_icon.StringToList_comma();
 				// A stage of 0 or below uses the first icon, otherwise stage n uses icon n-1, so
 				// stage 1 and stage 0 look alike.
-				string sign = (temp <= 0) ? collect[0] : collect[temp-1];
-				Icon.sprite = UGUIAtlas.GetSprite(UGUIAtlas.AtlasType.Game2, sign);//更新 Icon
+				string icon = (stage <= 0) ? icons[0] : icons[stage-1];
+				Icon.sprite = UGUIAtlas.GetSprite(UGUIAtlas.AtlasType.Game2, icon);//更新 Icon
 				Icon.SetNativeSize();
-				Text_quality.text = GlobalManager.instance.GetQualityNameById(temp + 1);//产线进阶完成的话，0-->1，但此时的部门已经到1品质了，所以这里要+1
+				Text_quality.text = GlobalManager.instance.GetQualityNameById(stage + 1);//产线进阶完成的话，0-->1，但此时的部门已经到1品质了，所以这里要+1
 				FlushBtns(config);
 				int stagesCount = config.level_value.StringToList_comma().Count;
 				// The maximum level equals the number of entries in level_value, so five entries

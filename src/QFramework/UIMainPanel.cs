@@ -131,8 +131,8 @@ namespace QFramework
 			mData = uiData as UIMainPanelData ?? new UIMainPanelData();
 
 			// Notched screens shift the top bar down by 150 units; other devices keep it at zero.
-			bool del = WJUtils.IsIphoneXSeries() || WJUtils.IsAndroidNotchSupport();
-			Top.anchoredPosition3D = new Vector3(0, del ? -150 : 0, 0);
+			bool hasNotch = WJUtils.IsIphoneXSeries() || WJUtils.IsAndroidNotchSupport();
+			Top.anchoredPosition3D = new Vector3(0, hasNotch ? -150 : 0, 0);
 			
 			// Runs after the Top offset so skill buttons start hidden and their cooldown timers
 			// start on first init.
