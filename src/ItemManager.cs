@@ -19,7 +19,7 @@ public class ItemManager : BaseSingleton<ItemManager>
     {
         int level = UserDataManager.instance.FarmhouseLv;//农场等级
 
-        WharehouseTemplate farmData = WharehouseTemplate.Tem(new object[] { level.ToString() });//找到该等级数据
+        WharehouseTemplate farmData = WharehouseTemplate.Tem(level.ToString());//找到该等级数据
         // Item IDs in this file: "1" is experience, "2" coins, "3" gems, and "4" to "10"
         // ingredients. Coins and exp are stored in the farmhouse as plain items here, not credited
         // to the player.
@@ -133,7 +133,7 @@ public class ItemManager : BaseSingleton<ItemManager>
     /// </summary>
     public bool CheckItemIsEnough(string cookBookKey)
     {
-        CookbookTemplate cook = CookbookTemplate.Tem(new object[] { cookBookKey });
+        CookbookTemplate cook = CookbookTemplate.Tem(cookBookKey);
 
         bool isEnough = true;
         if (cook != null)//在表里
@@ -174,13 +174,13 @@ public class ItemManager : BaseSingleton<ItemManager>
                     contentString = Localization.Get("1073") //食材不足，请跳转至农场进行食材补充
                 });
 
-                UserDataManager.instance.Lack_food_CD = GlobalTemplate.Tem(new object[] { "lack_food_cd" }).goobal_num;
+                UserDataManager.instance.Lack_food_CD = GlobalTemplate.Tem("lack_food_cd").goobal_num;
             }
 
             return false;
         }
 
-        CookbookTemplate cook = CookbookTemplate.Tem(new object[] { cookbookKey });
+        CookbookTemplate cook = CookbookTemplate.Tem(cookbookKey);
         if (cook != null)//在表里
         {
             List<string> itemIds = GameCommon.StringToList_comma(cook.itemID);
@@ -238,8 +238,8 @@ public class ItemManager : BaseSingleton<ItemManager>
         }
 
         // 获得食材的弹窗
-        RoomTemplate room = RoomTemplate.Tem(new object[] { roomId + "" });
-        ItemTemplate item_temp = ItemTemplate.Tem(new object[] { id });
+        RoomTemplate room = RoomTemplate.Tem(roomId + "");
+        ItemTemplate item_temp = ItemTemplate.Tem(id);
         UIMgr.OpenPanel<UITipsPanel>(UILevel.Forward, new UITipsPanelData()
         {
             contentString = string.Format(Localization.Get("1067"), roomId == -1 ? "任务" : (roomId == 0 ? Localization.Get("1026") : Localization.Get(room.roomName)), Localization.Get(item_temp.item_name.ToString()), num)
@@ -385,7 +385,7 @@ public class ItemManager : BaseSingleton<ItemManager>
     public void FlushShopGoods()
     {
         //商店刷新CD
-        UserDataManager.instance.ShopFlushCD = GlobalTemplate.Tem(new object[] { "shop_cd" }).goobal_num;
+        UserDataManager.instance.ShopFlushCD = GlobalTemplate.Tem("shop_cd").goobal_num;
 
         if (UserDataManager.instance.ShopGoods == null)
         {
@@ -398,8 +398,8 @@ public class ItemManager : BaseSingleton<ItemManager>
         //商店固定有8个商品
         for (int i = 0; i < 8; i++)
         {
-            float materialWeight = GlobalTemplate.Tem(new object[] { "mythshop_material_weight" }).goobal_num;
-            float cookbookWeight = GlobalTemplate.Tem(new object[] { "mythshop_cookbook_weight" }).goobal_num;
+            float materialWeight = GlobalTemplate.Tem("mythshop_material_weight").goobal_num;
+            float cookbookWeight = GlobalTemplate.Tem("mythshop_cookbook_weight").goobal_num;
             // The "<=" boundary goes to the ingredient branch, so if both weights are 0 every slot
             // is an ingredient.
             if (Random.Range(0f, materialWeight + cookbookWeight) <= materialWeight)
@@ -407,7 +407,7 @@ public class ItemManager : BaseSingleton<ItemManager>
                 //神秘商店
                 int level = UserDataManager.instance.FarmhouseLv;//农场等级
 
-                MysteryShopTemplate shopData = MysteryShopTemplate.Tem(new object[] { level.ToString() });//找到该等级数据
+                MysteryShopTemplate shopData = MysteryShopTemplate.Tem(level.ToString());//找到该等级数据
 
                 List<int> list = new List<int>();
                 list.Add(shopData.itemNum_4);
@@ -440,7 +440,7 @@ public class ItemManager : BaseSingleton<ItemManager>
             else
             {
                 int level = UserDataManager.instance.Level;//玩家等级
-                ExpTemplate data = ExpTemplate.Tem(new object[] { level.ToString() });
+                ExpTemplate data = ExpTemplate.Tem(level.ToString());
 
                 // When no recipe fragment qualifies, this gives an empty ID, and no good is added
                 // for that slot.

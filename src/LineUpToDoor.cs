@@ -20,9 +20,7 @@ public class LineUpToDoor : IBehaviour
     {
         Vector3 playerPos = m_owner.transform.position;//玩家的站位
 
-        var attatchPos = m_owner.Entrance.GetTargePos(m_owner.EntranceLineId);
-
-        Vector3 targetPos = attatchPos;
+        Vector3 targetPos = m_owner.Entrance.GetTargePos(m_owner.EntranceLineId);
         // Needs exact equality with the slot. The customer idles there each frame, and only the
         // queue head triggers EnterRoom.
         if (playerPos == targetPos)//到达门口位置

@@ -162,21 +162,20 @@ public class TaskManager : BaseSingleton<TaskManager>
                 break;
             case "renyishengji":
                 // Here the whole execute_id is the room index, with no packing.
-                int roomid1 = execute_id;
-                num = UserDataManager.instance.RoomDatas[roomid1].GetTheMaxSeatLevel();
+                num = UserDataManager.instance.RoomDatas[execute_id].GetTheMaxSeatLevel();
                 break;
             case "renyijinjie":
-                int roomid2 = execute_id / 100;//房间id
-                int seatlvtype = execute_id % 100;//进阶id
+                int anyStageRoomId = execute_id / 100;//房间id
+                int anyStageId = execute_id % 100;//进阶id
 
-                if (UserDataManager.instance.RoomDatas.Count < roomid2)
+                if (UserDataManager.instance.RoomDatas.Count < anyStageRoomId)
                 {
                     num = 0;
                     break;
                 }
 
                 // Met when the stage plus one reaches the id, so id 3 needs stage 2 or higher.
-                if (UserDataManager.instance.RoomDatas[roomid2].GetTheMaxSeatStage()+1 < seatlvtype)
+                if (UserDataManager.instance.RoomDatas[anyStageRoomId].GetTheMaxSeatStage()+1 < anyStageId)
                 {
                     num = 0;
                 }
@@ -188,20 +187,19 @@ public class TaskManager : BaseSingleton<TaskManager>
 
                 break;
             case "quanbushengji":
-                int roomid3 = execute_id;
-                num = UserDataManager.instance.RoomDatas[roomid3].GetTheMinSeatLevel();
+                num = UserDataManager.instance.RoomDatas[execute_id].GetTheMinSeatLevel();
                 break;
             case "quanbujinjie":
-                int roomid4 = execute_id / 100;//房间id
-                int seatlvtype1 = execute_id % 100;//进阶id
+                int allStageRoomId = execute_id / 100;//房间id
+                int allStageId = execute_id % 100;//进阶id
 
-                if (UserDataManager.instance.RoomDatas.Count < roomid4)
+                if (UserDataManager.instance.RoomDatas.Count < allStageRoomId)
                 {
                     num = 0;
                     break;
                 }
 
-                if (UserDataManager.instance.RoomDatas[roomid4].GetTheMinSeatStage() + 1 < seatlvtype1)
+                if (UserDataManager.instance.RoomDatas[allStageRoomId].GetTheMinSeatStage() + 1 < allStageId)
                 {
                     num = 0;
                 }

@@ -120,8 +120,7 @@ public class UserDataManager : BaseSingleton<UserDataManager>
     {
         // Must run before serializing, or the saved coin totals would be stale.
         UnInitData();    //  转化本地存储数据
-        string a = CryptUtils.Encrypt(JsonMapper.ToJson(m_userData), "<TRIPLEDES_KEY>", "<TRIPLEDES_IV>", CryptUtils.EncryptType.C);
-        PlayerPrefs.SetString(key_userData, a);
+        PlayerPrefs.SetString(key_userData, CryptUtils.Encrypt(JsonMapper.ToJson(m_userData), "<TRIPLEDES_KEY>", "<TRIPLEDES_IV>", CryptUtils.EncryptType.C));
 
         PlayerPrefs.SetInt("encrypted", 1);
     }

@@ -67,10 +67,9 @@ namespace QFramework
 				Common.PlaySoundEffect("Common:sound_button2");
 			});
 			
-			var rawImage = got;
 			if (isSpecial)
 			{
-				rawImage.gameObject.SetActiveOptimize(false);
+				got.gameObject.SetActiveOptimize(false);
 				if (config.key == "500")
 				{
 					Icon.sprite = UGUIAtlas.GetSprite(UGUIAtlas.AtlasType.Game2, "icon_xiaoer");
@@ -88,7 +87,7 @@ namespace QFramework
 			else
 			{
 				// The overlay marks seats that are still locked; facilities never show it.
-				rawImage.gameObject.SetActiveOptimize(!CardManager.instance.IsUnlockByConfig(config));
+				got.gameObject.SetActiveOptimize(!CardManager.instance.IsUnlockByConfig(config));
 				int roomId = int.Parse(m_configKey) / 100;
 				int stage = UserDataManager.instance.RoomDatas[roomId].seatStages[config.index];
 				//根据品质去更新 Icon 图标

@@ -99,8 +99,7 @@ namespace QFramework
             
 
 
-            string tip = string.Format("{0}\n{1}", string.Format(Localization.Get("1050"), itemStr), string.Format(Localization.Get("1051"), Localization.Get(config.cookbook_des.ToString())));
-            return tip;
+            return string.Format("{0}\n{1}", string.Format(Localization.Get("1050"), itemStr), string.Format(Localization.Get("1051"), Localization.Get(config.cookbook_des.ToString())));
         }
 
         void FlushBtns(CookbookTemplate config)

@@ -130,7 +130,7 @@ namespace QFramework
             if (parent.childCount > 0 && parent.GetChild(0).gameObject.activeSelf == false)
             {
                 go = parent.GetChild(0).gameObject;
-                go.transform.gameObject.SetActiveOptimize(true);
+                go.SetActiveOptimize(true);
             }
             else
             {
@@ -168,7 +168,7 @@ namespace QFramework
             if (parent.childCount > 0 && parent.GetChild(0).gameObject.activeSelf == false)
             {
                 go = parent.GetChild(0).gameObject;
-                go.transform.gameObject.SetActiveOptimize(true);
+                go.SetActiveOptimize(true);
             }
             else
             {
@@ -242,7 +242,7 @@ namespace QFramework
             if (parent.childCount > 0 && parent.GetChild(0).gameObject.activeSelf == false)
             {
                 go = parent.GetChild(0).gameObject;
-                go.transform.gameObject.SetActiveOptimize(true);
+                go.SetActiveOptimize(true);
             }
             else
             {
@@ -278,7 +278,7 @@ namespace QFramework
             if (parent.childCount > 0 && parent.GetChild(0).gameObject.activeSelf == false)
             {
                 go = parent.GetChild(0).gameObject;
-                go.transform.gameObject.SetActiveOptimize(true);
+                go.SetActiveOptimize(true);
             }
             else
             {
@@ -321,7 +321,7 @@ namespace QFramework
                 if (parent.childCount > 0 && parent.GetChild(0).gameObject.activeSelf == false)
                 {
                     go = parent.GetChild(0).gameObject;
-                    go.transform.gameObject.SetActiveOptimize(true);
+                    go.SetActiveOptimize(true);
                 }
                 else
                 {

@@ -91,8 +91,8 @@ namespace QFramework
 
                     // Rows are named by item Id so the recipe section can find them with
                     // GoodContent.Find. That section must therefore run after this one.
-                    go.name = item.Id.ToString();
-                    var itemCfg = ItemTemplate.Tem(item.Id.ToString());
+                    go.name = item.Id;
+                    var itemCfg = ItemTemplate.Tem(item.Id);
                     if (itemCfg != null)
                     {
                         // With no config, the row keeps the sprite it already had.
@@ -151,7 +151,7 @@ namespace QFramework
                             if (!ItemManager.instance.IsItemHaveEnoughInMyBag(itemId, num))
                             {
                                 // An item with no row in the bag list has nothing to colour.
-                                var trans = GoodContent.Find(itemId.ToString());
+                                var trans = GoodContent.Find(itemId);
                                 if(trans != null)
                                     trans.Find("IconBg/Text_Num").GetComponent<Text>().color = Color.red;
                             }
