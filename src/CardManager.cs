@@ -14,8 +14,8 @@ public class CardManager : BaseSingleton<CardManager>
     internal BigDecimal GetTotalIncome(string cookbookKey, string myConfigId)
     {
         var config = CookbookTemplate.Tem(cookbookKey);
-        var config2 = CarrierLevelTemplate.Tem(myConfigId);
-        var res = new BigDecimal((config.sellPrice * (1 + GetSeatAddition(config2)) *
+        var carrierConfig = CarrierLevelTemplate.Tem(myConfigId);
+        var res = new BigDecimal((config.sellPrice * (1 + GetSeatAddition(carrierConfig)) *
                                   (UserDataManager.instance.IsGetBuff_2xCoin ? 2 : 1)).ToString());
         return res;
     }

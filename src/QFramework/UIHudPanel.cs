@@ -305,16 +305,16 @@ namespace QFramework
 
         /// <summary>
         /// A non-empty icon means "create", and it must be in the form "icon,flag", where flag "1"
-        /// marks the mission as over. With no comma, temp[1] is out of range. An empty or null icon
+        /// marks the mission as over. With no comma, parts[1] is out of range. An empty or null icon
         /// hides the hint owned by trs instead.
         /// </summary>
         private void ShowHudHint(string icon, Transform trs, System.Action onclickCallback)
         {
             if (icon.IsNotNullAndEmpty())
             {
-                var temp = GameCommon.StringToList_comma(icon);
-                icon = temp[0];
-                bool missionIsOver = temp[1] == "1";
+                var parts = GameCommon.StringToList_comma(icon);
+                icon = parts[0];
+                bool missionIsOver = parts[1] == "1";
 
                 GameObject go = null;
                 RectTransform parent = ParentHint;

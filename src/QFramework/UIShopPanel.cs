@@ -87,9 +87,9 @@ namespace QFramework
 				else
 				{
 					// New rows are cloned from the hidden template, so they are switched on here.
-					GameObject item1 = UnityEngine.Object.Instantiate(clone).gameObject;
-					item1.SetActive(true);
-					child = item1.transform;
+					GameObject row = UnityEngine.Object.Instantiate(clone).gameObject;
+					row.SetActive(true);
+					child = row.transform;
 					child.SetParent(content);
 					// Reparenting under a scaled canvas can change localScale, so it is reset to
 					// keep rows at their designed size.
@@ -147,7 +147,7 @@ namespace QFramework
 			Image Icon = child.Find("IconBg/Icon").GetComponent<Image>();
 			Text Text_Num = child.Find("IconBg/BtnBuy_coin/Text_Num").GetComponent<Text>();
 			Button Button_BtnBuy_coin = child.Find("IconBg/BtnBuy_coin").GetComponent<Button>();
-			Text Text_Num2 = child.Find("IconBg/Num").GetComponent<Text>();
+			Text Num = child.Find("IconBg/Num").GetComponent<Text>();
 			Button Button_IconBg = child.Find("IconBg").GetComponent<Button>();
 			GameObject cur = child.Find("IconBg/Cur").gameObject;
 
@@ -158,7 +158,7 @@ namespace QFramework
 				UGUITool.LoadSprite(string.Format("sprites/{0}",CookbookTemplate.Tem(ItemManager.instance.GetCookbookIdByChipId(item.Id)).cookbook_icon));
 			Icon.SetNativeSize();
 			Text_name.text = Localization.Get(config.item_name.ToString()); 
-			Text_Num2.text  = item.Num.ToString();
+			Num.text  = item.Num.ToString();
 			// The price is read once here and captured by the buy handler. Items with ids up to 10
 			// cost the MysteryShop value for the current FarmhouseLv, and chips cost their
 			// cookbook's sellPrice.

@@ -131,8 +131,8 @@ namespace QFramework
 				}
 				else
 				{
-					GameObject item1 = UnityEngine.Object.Instantiate(clone).gameObject;
-					child = item1.transform;
+					GameObject row = UnityEngine.Object.Instantiate(clone).gameObject;
+					child = row.transform;
 					child.SetParent(content);
 					child.localScale = Vector3.one;
 				}
@@ -226,8 +226,8 @@ namespace QFramework
 
 			// The fifth chest's active_point is the full bar. For example, if it is 100, the
 			// chests sit at 20, 40, 60, 80 and 100.
-			DailyRewardBoxTemplate config2 = DailyRewardBoxTemplate.Tem(boxNums.ToString());
-			allActive = config2.active_point;
+			DailyRewardBoxTemplate lastBoxConfig = DailyRewardBoxTemplate.Tem(boxNums.ToString());
+			allActive = lastBoxConfig.active_point;
 
 			float p = UserDataManager.instance.Daily_exp * 1f / allActive;
 			LevelSlider.fillAmount = p;
